@@ -1,0 +1,13 @@
+namespace PeldeRel.Controls.Payment {
+    using System.Windows.Controls;
+
+    /// <summary>
+    /// SubscriptionHeader
+    /// </summary>
+    public partial class SubscriptionHeader : UserControl {
+
+        public SubscriptionHeader() {
+            InitializeComponent();
+        }
+    }
+}

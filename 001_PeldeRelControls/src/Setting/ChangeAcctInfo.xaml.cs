@@ -1,0 +1,109 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using PeldeRel.Controls.Setting.ViewModel;
+
+
+namespace PeldeRel.Controls.Setting
+{
+    /// <summary>
+    /// Interaction logic for ChangeAcctInfo.xaml
+    /// </summary>
+    public partial class ChangeAcctInfo : UserControl
+    {
+        /// <summary>
+        /// One view model lives as long as this control; only its Page value changes between
+        /// sections.
+        /// </summary>
+        AccountInfoVM vm = new AccountInfoVM();
+
+        /// <summary>
+        /// The plan section is the one shown when the control opens.
+        /// </summary>
+        public ChangeAcctInfo()
+        {
+            InitializeComponent();
+            InitAcctPlan();
+        }
+
+        private void ChangePasswordText_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            TextBlock textblock = sender as TextBlock;
+
+            if (textblock != null)
+            {
+                // Each visit builds a new control, so anything typed in an earlier visit is
+                // discarded.
+                vm.Page = AccountInfoVM.CurrentPage.CHANGE_PASSWORD;
+                ContentPanel.Children.Clear();
+                ContentPanel.Children.Add(new PasswordInfo());
+                SetCurrentSelection(ChangePasswordText);
+            }
+        }
+
+        private void ChangeEmailText_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            TextBlock textblock = sender as TextBlock;
+
+            if (textblock != null)
+            {
+                vm.Page = AccountInfoVM.CurrentPage.CHANGE_EMAIL;
+                ContentPanel.Children.Clear();
+                ContentPanel.Children.Add(new EmailInfo());
+                SetCurrentSelection(ChangeEmailText);
+            }
+        }
+
+        private void ChangeCCInfoText_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            TextBlock textblock = sender as TextBlock;
+
+            if (textblock != null)
+            {
+                vm.Page = AccountInfoVM.CurrentPage.CHANGE_CC;
+                ContentPanel.Children.Clear();
+                ContentPanel.Children.Add(new CreditCardInfo());
+                SetCurrentSelection(ChangeCCInfoText);
+            }
+        }
+
+        /// <summary>
+        /// Re-entering the plan section rebuilds the Frame and navigates to a new PaymentPlan.
+        /// </summary>
+        private void ChangeAcctPlanText_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            TextBlock textblock = sender as TextBlock;
+
+            if (textblock != null)
+            {
+                InitAcctPlan();
+            }
+        }
+
+        private void InitAcctPlan()
+        {
+            vm.Page = AccountInfoVM.CurrentPage.CHANGE_PLAN;
+            ContentPanel.Children.Clear();
+            var changeAcctPlan = new Frame();
+            // PaymentPlan is hosted through Frame navigation rather than added to the panel
+            // directly.
+            changeAcctPlan.Navigate(new Controls.Payment.PaymentPlan()); // Navigate to PaymentPlan.xaml
+            ContentPanel.Children.Add(changeAcctPlan);
+            SetCurrentSelection(ChangeAcctPlanText);
+        }
+
+        /// <summary>
+        /// All four menu items are cleared before one is highlighted, so only the current section
+        /// is yellow. A new menu item needs clearing here too.
+        /// </summary>
+        private void SetCurrentSelection(TextBlock currentSelection)
+        {
+            ChangePasswordText.Background = null;
+            ChangeEmailText.Background = null;
+            ChangeCCInfoText.Background = null;
+            ChangeAcctPlanText.Background = null;
+            currentSelection.Background = new System.Windows.Media.SolidColorBrush(
+                System.Windows.Media.Colors.Yellow);
+        }
+    }
+}

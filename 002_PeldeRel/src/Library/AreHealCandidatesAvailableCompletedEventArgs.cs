@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using PeldeRel.Library.UIRequestHandler;
+
+namespace PeldeRel.Library
+{
+
+	public class AreHealCandidatesAvailableCompletedEventArgs : AsyncCompletedEventArgs
+	{
+		private readonly object[] results;
+
+		/// <summary>
+		/// Reading this on a cancelled call throws InvalidOperationException; test Cancelled first
+		/// in the handler.
+		/// </summary>
+		public bool Result
+		{
+			get
+			{
+				RaiseExceptionIfNecessary();
+				return ((bool)(results[0]));
+			}
+        }
+
+		internal AreHealCandidatesAvailableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+				base(exception, cancelled, userState)
+		{
+			this.results = results;
+		}
+	}
+}
