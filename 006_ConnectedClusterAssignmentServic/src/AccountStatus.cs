@@ -13,7 +13,10 @@ namespace Connected.ClusterAssignmentService.Datacontracts
 		NotRegistered,
 		RegisteredByYou,
 		AccountLocked,
-		Unknown
+		Unknown,
+		Pending,
+		Active,
+		ConnectionFailed
 	}
 
 	[DataContract]

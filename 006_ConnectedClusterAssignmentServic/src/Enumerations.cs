@@ -14,20 +14,6 @@ namespace Connected.ClusterAssignmentService.Datacontracts
 		FailedToSendNotification
 	}
 
-	public enum HealthStatus
-	{
-		Unknown,
-		Up,
-		Down
-	}
-
-	public enum CMSUpdateStatisticsResult
-	{
-		Unknown,
-		Success,
-		Failed
-	}
-
 	/// <summary>
 	/// Explicit values keep FreeTrial at 0, the default for an unset field.
 	/// </summary>

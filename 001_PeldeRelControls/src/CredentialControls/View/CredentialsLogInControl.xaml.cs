@@ -147,13 +147,13 @@ namespace PeldeRel.Controls.CredentialControls.View
             {
                 return;
             }
-            // An error leaves the association status as UNDEFINED_STATUS instead of reading
+            // An error leaves the association status as Unknown instead of reading
             // ResultData.
-            ViewModel.UserDeviceAssociationStatus = e.Error == null ? e.ResultData : DeviceStatus.UNDEFINED_STATUS;
-            // Any result other than ASSOCIATED counts as a failed login, even without an error.
+            ViewModel.UserDeviceAssociationStatus = e.Error == null ? e.ResultData : DeviceStatus.Unknown;
+            // Any result other than RegisteredByYou counts as a failed login, even without an error.
             // Validation is re-run with true, the password is cleared and focus returns to the
             // password box.
-            if (e.Error != null || e.Cancled || e.ResultData != DeviceStatus.ASSOCIATED)
+            if (e.Error != null || e.Cancled || e.ResultData != DeviceStatus.RegisteredByYou)
             {
                 ViewModel.Validate(true);
                 if (e.Cancled)

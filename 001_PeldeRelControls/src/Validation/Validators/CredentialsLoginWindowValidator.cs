@@ -67,21 +67,21 @@ namespace PeldeRel.Controls.Validation.Validators
                 // message as Failure.
                 switch (_credentialsLoginWindowViewModel.UserDeviceAssociationStatus)
                 {
-                    case ClusterAssignmentService.Datacontracts.DeviceStatus.Success:
+                    case Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.RegisteredByYou:
                         break;
-                    case ClusterAssignmentService.Datacontracts.DeviceStatus.Relink:
+                    case Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.RegisteredByAnotherUser:
                         localValidationErrors.Add(new ValidationFailure("Password", Resources.Resources.InvalidCredentialsForThisDeviceMessage));
                         break;
-                    case ClusterAssignmentService.Datacontracts.DeviceStatus.Failure:
+                    case Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.InvalidCredentials:
                         localValidationErrors.Add(new ValidationFailure("Password", Resources.Resources.InvalidCredentialsMessage));
                         break;
-                    case ClusterAssignmentService.Datacontracts.DeviceStatus.NotRegistered:
+                    case Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.NotRegistered:
                         localValidationErrors.Add(new ValidationFailure("Password", Resources.Resources.Error_NotRegistered));
                         break;
-                    case ClusterAssignmentService.Datacontracts.DeviceStatus.Locked:
+                    case Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.AccountLocked:
                         localValidationErrors.Add(new ValidationFailure("Password", Resources.Resources.Error_AccountLocked));
                         break;
-                    case ClusterAssignmentService.Datacontracts.DeviceStatus.ConnectionFailed:
+                    case Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.ConnectionFailed:
                         localValidationErrors.Add(new ValidationFailure("Password", Resources.Resources.CouldNotConnectToServers));
                         break;
                     default:

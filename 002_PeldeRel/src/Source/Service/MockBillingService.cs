@@ -578,8 +578,8 @@ namespace PeldeRel.Source.Service
         }
 
         /// <summary>
-        /// The device id and email are ignored. Only the password decides between Registered and
-        /// Exists, and NotRegistered is never produced here.
+        /// The device id and email are ignored. Only the password decides between RegisteredByYou and
+        /// RegisteredByAnotherUser, and NotRegistered is never produced here.
         /// </summary>
         public void IsDeviceRegisteredAsync(string emailId, string password, string deviceId, Dispatcher eventDispatcher, EventHandler<AsyncEventArgsGeneric<DeviceStatus>> isDeviceRegisteredAsyncHandler)
         {
@@ -587,11 +587,11 @@ namespace PeldeRel.Source.Service
             // This is evil, but it's ugly, it's a mock service
             if (password == "1connected") // if they haven't registered yet
             {
-                eventArgs.ResultData = DeviceStatus.Registered; // True if this device has been registered
+                eventArgs.ResultData = DeviceStatus.RegisteredByYou; // True if this device has been registered
             }
             else
             {
-                eventArgs.ResultData = DeviceStatus.Exists;
+                eventArgs.ResultData = DeviceStatus.RegisteredByAnotherUser;
             }
             eventDispatcher.Invoke(isDeviceRegisteredAsyncHandler, System.Windows.Threading.DispatcherPriority.Normal, null, eventArgs);
         }

@@ -601,7 +601,7 @@ namespace PeldeRel.Source.Service
             preRegInfo.IPaddress = PreRegistrationHelper.GetLocalIP();
             preRegInfo.TimeZone = PreRegistrationHelper.GetTimeZone();
             // When prinfo is null, the plan type defaults to Free.
-            preRegInfo.SubscriptionPlanType = prinfo == null ? PlanType.Free : prinfo.SubscriptionPlanType;
+            preRegInfo.SubscriptionPlanType = prinfo == null ? PlanType.FreeTrial : prinfo.SubscriptionPlanType;
             using (MemoryStream memoryStreamObject = WebRequestHelper.ObjectSerializer(preRegInfo))
             {
                 try
@@ -738,8 +738,8 @@ namespace PeldeRel.Source.Service
 
         public DeviceStatus IsDeviceRegistered(string emailId, string password, string deviceId)
         {
-            // DifferentId is what the caller gets when the request throws.
-            var deviceStatus = DeviceStatus.DifferentId;
+            // RegisteredByAnotherUser is what the caller gets when the request throws.
+            var deviceStatus = DeviceStatus.RegisteredByAnotherUser;
             UserInfo userInfo = new UserInfo { Email = emailId, PasswordHash = PreRegistrationHelper.GetPasswordHash(password), DeviceId = deviceId };
             using (MemoryStream memoryStreamObject = WebRequestHelper.ObjectSerializer(userInfo))
             {
