@@ -11,66 +11,62 @@ namespace PeldeRel.Source.Utils
     {
         #region Public Constants
 
-        /// <summary>
-        /// The constants above FolderNoneSelectedImagePath use "application:,," with two commas.
-        /// The folder-selection ones below use the three-comma "application:,,," form.
-        /// </summary>
         public const string CheckBoxCheckedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_greencheck.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_greencheck.png";
 
         public const string CheckBoxUncheckedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_NotBackedUp.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_NotBackedUp.png";
 
         public const string CheckBoxPendingUploadImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_uparrow.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_uparrow.png";
 
         public const string CheckBoxExcludedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_downarrow.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_downarrow.png";
 
         public const string CheckBoxLockedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_Locked.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Checkbox_Locked.png";
 
         public const string CheckBoxLockedMaxSizeImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/styleAlert_Warning.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/styleAlert_Warning.png";
 
         public const string IconComputerSelectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_Computer_Light.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_Computer_Light.png";
 
         public const string IconComputerUnselectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_Computer_Dark.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_Computer_Dark.png";
 
         public const string IconDiskSelectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_Disk_Light.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_Disk_Light.png";
 
         public const string IconDiskUnselectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_Disk_Dark.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_Disk_Dark.png";
 
         public const string IconFolderSelectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_FolderClosed_Light.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_FolderClosed_Light.png";
 
         public const string IconFolderUnselectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_FolderClosed_Dark.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_FolderClosed_Dark.png";
 
         public const string IconFileSelectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_DocumentSingle_Light.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_DocumentSingle_Light.png";
 
         public const string IconFileUnselectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_DocumentSingle_Dark.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_DocumentSingle_Dark.png";
 
         public const string IconUserSelectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_User_Light.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_User_Light.png";
 
         public const string IconUserUnselectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_User_Dark.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_User_Dark.png";
 
         public const string IconLibrarySelectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_Library_Light.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_Library_Light.png";
 
         public const string IconLibraryUnselectedImagePath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/Icon_Library_Dark.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/Icon_Library_Dark.png";
 
         public const string ErrorIconPath
-            = "pack://application:,,/PeldeRel.Presentation;component/Resources/Images/error.png";
+            = "pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/error.png";
 
         public const string FolderNoneSelectedImagePath
             = @"pack://application:,,,/PeldeRel.Presentation;component/Resources/Images/SelectionNone.png";

@@ -62,6 +62,7 @@ namespace PeldeRel.Presentation.Controls
 
 		static ButtonVisual()
 		{
+			DefaultStyleKeyProperty.OverrideMetadata(typeof(ButtonVisual), new FrameworkPropertyMetadata(typeof(ButtonVisual)));
 			// Runs once for the type, before the first instance exists, so every ButtonVisual gets
 			// the shared style.
 			UiResources.ApplyDefaultStyle<ButtonVisual>();

@@ -133,6 +133,7 @@ namespace PeldeRel.Presentation.Controls
 
         static StepIndicator()
         {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(StepIndicator), new FrameworkPropertyMetadata(typeof(StepIndicator)));
             UiResources.ApplyDefaultStyle<StepIndicator>();
         }
 
