@@ -7,9 +7,8 @@ using PeldeRel.Source.SOAP.Protocol;
 using System.Web.Services.Protocols;
 using PeldeRel.Source;
 using System.ComponentModel;
+using PeldeRel;
 
-namespace PeldeRel
-{
     public partial class UIRequestHandler
     {
         /// <summary>
@@ -189,6 +188,9 @@ namespace PeldeRel
             this.Url = "http://localhost:16386/";
         }
 
+#if false
+        // These events repeat the ones declared in Library/UIService, and the backing fields their
+        // accessors name exist nowhere; left out of the build like the event-only pieces.
         public event KeepAliveCompletedEventHandler KeepAliveCompleted
         {
             // Each public event only forwards to its private backing delegate. Subscribers added
@@ -322,5 +324,5 @@ namespace PeldeRel
             add { ck += value; }
             remove { ck -= value; }
         }
+#endif
     } // UIRequestHandler
-}

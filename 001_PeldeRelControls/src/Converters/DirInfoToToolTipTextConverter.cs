@@ -3,10 +3,8 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
-using PeldeRel.Source.AppState;
 using PeldeRel.Source.Utils;
 using System.Security.AccessControl;
-using PeldeRel.Source.Auth;
 using PeldeRel.Controls.Explorer.View;
 
 namespace PeldeRel.Controls.Converters

@@ -6,6 +6,7 @@ using System.Windows.Markup;
 
 namespace PeldeRel.Controls.Converters
 {
+    using Resources = PeldeRel.Resources.Resources;
     /// <summary>
     /// Used directly as a markup extension, so XAML can reference it without declaring a resource.
     /// </summary>

@@ -19,6 +19,7 @@ namespace PeldeRel.Controls.NotifyIcon
         public Balloon()
         {
             InitializeComponent();
+            TaskbarIcon.AddBalloonClosingHandler(this, OnBalloonClosing);
             Loaded += OnLoaded;
         }
 
@@ -38,6 +39,7 @@ namespace PeldeRel.Controls.NotifyIcon
             bool hasSecondaryButton, string secondaryButtonText)
         {
             InitializeComponent();
+            TaskbarIcon.AddBalloonClosingHandler(this, OnBalloonClosing);
             InfoText = header;
             DetailText = detail;
             ImageType = imageType;

@@ -87,7 +87,7 @@ namespace PeldeRel.Controls.Setting
             var changeAcctPlan = new Frame();
             // PaymentPlan is hosted through Frame navigation rather than added to the panel
             // directly.
-            changeAcctPlan.Navigate(new Controls.Payment.PaymentPlan()); // Navigate to PaymentPlan.xaml
+            changeAcctPlan.Navigate(new Controls.Payment.PaymentPlan { DataContext = Controls.Payment.ViewModel.PaymentPlanVM.FetchAvailablePlans(null, false, false) }); // Navigate to PaymentPlan.xaml
             ContentPanel.Children.Add(changeAcctPlan);
             SetCurrentSelection(ChangeAcctPlanText);
         }

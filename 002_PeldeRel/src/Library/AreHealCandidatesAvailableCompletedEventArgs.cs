@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using PeldeRel.Library.UIRequestHandler;
 
 namespace PeldeRel.Library
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using PeldeRel.Library.UIRequestHandler;
 
 namespace PeldeRel.Library
 {
@@ -9,14 +8,14 @@ namespace PeldeRel.Library
 	{
 		private readonly object[] results;
 
-		public CNSRestoreFileSelectionSummary Result
+		public CNSSelectionStatus Result
 		{
 			get
 			{
 				// Must run before the array read; a failed or cancelled call throws here instead
 				// of returning a missing result.
 				RaiseExceptionIfNecessary();
-				return ((CNSRestoreFileSelectionSummary)(results[0]));
+				return ((CNSSelectionStatus)(results[0]));
 			}
         }
 

@@ -1,4 +1,3 @@
-using PeldeRel.Library.UIRequestHandler;
 
 namespace PeldeRel.Library
 {

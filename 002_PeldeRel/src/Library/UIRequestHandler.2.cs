@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
 
-namespace PeldeRel.Library
-{
 	using System.Web.Services;
 	using System.ComponentModel;
 	using System.Web.Services.Protocols;
@@ -719,4 +717,3 @@ namespace PeldeRel.Library
 			this.SetAgentActiveAsync(active, nak, null);
 		}
 	}
-}

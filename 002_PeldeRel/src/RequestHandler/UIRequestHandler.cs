@@ -1,4 +1,3 @@
-namespace PeldeRel.RequestHandler {
     using System.Xml.Serialization;
     using System;
     using System.Web.Services.Protocols;
@@ -787,4 +786,3 @@ namespace PeldeRel.RequestHandler {
             }
         }
     }
-}

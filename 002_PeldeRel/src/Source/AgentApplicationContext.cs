@@ -47,7 +47,7 @@ namespace PeldeRel.Source
         /// Gets the instance.
         /// </summary>
         /// <value>The instance.</value>
-        public static ApplicationContext Instance 
+        public static new AgentApplicationContext Instance 
         {
             get 
             {
@@ -66,9 +66,9 @@ namespace PeldeRel.Source
                         }
                     }
                 }
-                // Returned as the base ApplicationContext, so callers must cast to
-                // AgentApplicationContext to reach the members declared here.
-                return ProtectedInstance;
+                // Throws InvalidCastException if ApplicationContext.Instance already built a
+                // plain ApplicationContext, so this must be touched first.
+                return (AgentApplicationContext)ProtectedInstance;
             }
         }
         #endregion

@@ -140,7 +140,7 @@ namespace PeldeRel.Controls.Explorer.View
 
 			try
 			{
-				var newItemSource = ExplorerServiceHelper.GetChildrens(_viewModel.ExplorerService, parentDirectory, false);
+				var newItemSource = ExplorerServiceHelper.GetChildrens(_viewModel.ExplorerService, parentDirectory, false, false);
 
 				if (ShouldUpdateItemSource(currentTreeNode.ItemsSource, newItemSource))
 				{

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using PeldeRel.Source.ViewModels;
 using log4net;
 using Connected.ClusterAssignmentService.Datacontracts;
 using R = PeldeRel.Resources;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows;
-using PeldeRel.Controls.Explorer.Controls;
 using PeldeRel.Controls.Explorer.ViewModel;
 using PeldeRel.Source.Profile;
 

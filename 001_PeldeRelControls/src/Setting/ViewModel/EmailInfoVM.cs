@@ -6,7 +6,6 @@ using PeldeRel.Source.Profile;
 using PeldeRel.Source.Service;
 using PeldeRel.Source.Utils;
 using Connected.ClusterAssignmentService.Datacontracts;
-using Connected.Shared.Utils.Invalidators;
 using System.ComponentModel;
 
 namespace PeldeRel.Controls.Setting.ViewModel

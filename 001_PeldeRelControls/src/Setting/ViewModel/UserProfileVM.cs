@@ -1,7 +1,5 @@
 using System.Windows;
 using PeldeRel.Resources;
-using PeldeRel.Framework;
-using PeldeRel.Controls.Setting.Model;
 using Connected.Shared.Security;
 using PeldeRel.Library;
 using Microsoft.Win32;

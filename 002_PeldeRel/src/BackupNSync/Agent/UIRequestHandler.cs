@@ -1,4 +1,3 @@
-namespace BackupNSync.Agent {
     using System;
     using System.Web.Services;
     
@@ -725,4 +724,3 @@ namespace BackupNSync.Agent {
             this.GetRestoreFileSelectionSummaryAsync(null);
         }
     }
-}

@@ -1,24 +1,12 @@
-namespace PeldeRel.Library.UIRequestHandler {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
     using System.Web.Services.Protocols;
     using System.ComponentModel;
     using System.Web.Services;
+    using PeldeRel.Library;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="UIRequestHandler", Namespace="http://localhost//UIRequestHandler.wsdl")]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSFileVaultAccount))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSOneSetting))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSFileSearchResult))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSLocalDriveInfo))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSFILESIZERANGE))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSBackupDateStatus))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSBasicFolderInfo))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(CNSMessage))]
     public partial class UIRequestHandler : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void GetRestoreFileSelectionSummaryAsync(object userState) {
@@ -628,4 +616,3 @@ namespace PeldeRel.Library.UIRequestHandler {
             this.InvokeAsync("StartScan", new object[0], this.StartScanOperationCompleted, userState);
         }
     }
-}

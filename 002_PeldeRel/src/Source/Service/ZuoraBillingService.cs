@@ -60,7 +60,8 @@ namespace PeldeRel.Source.Service
             {
                 lock (_lockObject)
                 {
-                    _billingServiceInstance = new ZuoraBillingService();
+                    if (_billingServiceInstance == null)
+                        _billingServiceInstance = new ZuoraBillingService();
                 }
             }
             return _billingServiceInstance;
@@ -491,7 +492,7 @@ namespace PeldeRel.Source.Service
         {
             Log.Info("GetSecurityQuestions entered");
             List<SecurityQuestion> securityQuestionCollection = null;
-            UserInfo userInfo = new UserInfo { CultureInfo = null };
+            UserInfo userInfo = new UserInfo { CultureInfo = cultureInfo.ToString() };
             using (MemoryStream memoryStreamObject = WebRequestHelper.ObjectSerializer(userInfo))
             {
                 try
@@ -977,7 +978,7 @@ namespace PeldeRel.Source.Service
                 throw new ArgumentNullException("eventDispatcher");
             }
 
-            if (eventDispatcher == null)
+            if (userExistsEventHandler == null)
             {
                 throw new ArgumentNullException("userExistsEventHandler");
             }
@@ -987,7 +988,7 @@ namespace PeldeRel.Source.Service
                 throw new ArgumentNullException("emailId");
             }
 
-            if (string.IsNullOrWhiteSpace(emailId))
+            if (string.IsNullOrWhiteSpace(password))
             {
                 throw new ArgumentNullException("password");
             }

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace TalviVel.Application.Agent.WebReferences {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -745,6 +744,5 @@ namespace TalviVel.Application.Agent.WebReferences {
                         includeFolders}, this.GetUserLibrariesForRetrieveOperationCompleted, userState);
         }
     }
-}
 
 #pragma warning restore 1591

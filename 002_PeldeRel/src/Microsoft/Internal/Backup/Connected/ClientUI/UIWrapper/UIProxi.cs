@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace Microsoft.Internal.Backup.Connected.ClientUI.UIWrapper {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
@@ -1355,6 +1354,5 @@ namespace Microsoft.Internal.Backup.Connected.ClientUI.UIWrapper {
             }
         }
     }
-}
 
 #pragma warning restore 1591
