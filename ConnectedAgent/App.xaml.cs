@@ -109,11 +109,11 @@ namespace ConnectedAgent
 
         #region Context events (raised on any thread)
 
-        private void ContextRetryPrompt(string header, string message)
+        private bool ContextRetryPrompt(string header, string message)
         {
-            // Blocks the calling request until the user has read the message.
-            Dispatcher.Invoke(new Action(() =>
-                MessageBox.Show(message, header, MessageBoxButton.OK, MessageBoxImage.Warning)));
+            // Blocks the calling request until the user has answered.
+            return Dispatcher.Invoke(() =>
+                MessageBox.Show(message, header, MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.Yes);
         }
 
         private void ContextStartWaiting()

@@ -764,10 +764,7 @@ namespace PeldeRel.Source
         {
             if (OnRetryPromptHandler != null)
             {
-                // The return value only says whether a listener was attached; it says nothing
-                // about what the user chose.
-                OnRetryPromptHandler(header, message);
-                return true;
+                return OnRetryPromptHandler(header, message);
             }
             return false;
         }

@@ -19,7 +19,8 @@ namespace PeldeRel.Source
 
     /// <param name="header">The label or header or title for the 'Retry Prompt'</param>
     /// <param name="message">The message that includes the reason why retry is needed.</param>
-    public delegate void RetryPromptHandler(string header, string message);
+    /// <returns>True when the user chose to retry.</returns>
+    public delegate bool RetryPromptHandler(string header, string message);
 
     public delegate void BackupCancelledHandler();
 
