@@ -30,7 +30,7 @@ namespace ConnectedAgent
 
             // Must be the first touch of the context: ApplicationContext.Instance would make a
             // plain ApplicationContext, and every later cast to AgentApplicationContext would fail.
-            _context = (AgentApplicationContext)AgentApplicationContext.Instance;
+            _context = AgentApplicationContext.Instance;
             try
             {
                 _context.Startup(e);

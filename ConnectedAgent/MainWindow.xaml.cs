@@ -10,6 +10,7 @@ using PeldeRel.Controls.CredentialControls.ViewModel;
 using PeldeRel.Controls.Explorer.View;
 using PeldeRel.Controls.Explorer.ViewModel;
 using PeldeRel.Controls.HeaderBar;
+using PeldeRel.Controls.NotifyIcon;
 using PeldeRel.Controls.Progress;
 using PeldeRel.Controls.Setting.ViewModel;
 using PeldeRel.Source;
@@ -35,6 +36,7 @@ namespace ConnectedAgent
 
         private readonly AgentApplicationContext _context;
         private readonly ProgressController _progress = ProgressController.GetInstance();
+        private readonly TaskbarIcon _trayIcon = new TaskbarIcon();
         private readonly ScheduleViewModel _schedule = new ScheduleViewModel();
         private readonly NotificationViewModel _notifications = new NotificationViewModel();
         private readonly ExplorerWindowViewModel _backupExplorer;
@@ -60,8 +62,19 @@ namespace ConnectedAgent
             quickTips.UIWindow = this;
             tabs.SelectionChanged += TabsSelectionChanged;
 
-            _progress.OnProgressStart += mode => ShowStatus(NotifyHelper.GetProgressText());
-            _progress.OnProgressSuccess += mode => ShowStatus(NotifyHelper.GetCompletedText(mode));
+            _progress.OnProgressStart += mode =>
+            {
+                ShowStatus(NotifyHelper.GetProgressText());
+                if (NotifyHelper.ShouldDisplayBalloon())
+                {
+                    ShowBalloon(NotifyHelper.GetProgressText(), IconType.Progress);
+                }
+            };
+            _progress.OnProgressSuccess += mode =>
+            {
+                ShowStatus(NotifyHelper.GetCompletedText(mode));
+                ShowBalloon(NotifyHelper.GetCompletedText(mode), IconType.Info);
+            };
             _progress.OnProgressFailure += (mode, errorCode) =>
                 ShowStatus(string.Format("{0} failed (error {1}).", mode == ProgressMode.Upload ? "Backup" : "Restore", errorCode));
 
@@ -409,6 +422,14 @@ namespace ConnectedAgent
         private void ShowStatus(string text)
         {
             OnUiThread(() => tbStatus.Text = text);
+        }
+
+        /// <summary>
+        /// The tray balloon, closed after five seconds.
+        /// </summary>
+        private void ShowBalloon(string text, IconType icon)
+        {
+            OnUiThread(() => _trayIcon.ShowCustomBalloon(new Balloon(NotifyHelper.GetBasicText(), text, icon), 5000));
         }
     }
 }

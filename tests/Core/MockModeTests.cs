@@ -4,6 +4,10 @@ using PeldeRel.Source;
 using PeldeRel.Source.Service;
 using Xunit;
 
+// Tests of several classes put a new MockAgentService behind the one SoapAgentServiceApi instance:
+// they must not run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PeldeRel.Tests.Core
 {
     /// <summary>

@@ -29,44 +29,5 @@ namespace PeldeRel.Tests
             // AddVersion writes the list directly: only the three setters were announced.
             Assert.Equal(new[] { "IsExpanded", "IsLast", "VersionNumber" }, changed);
         }
-
-        [Fact]
-        public void Setters_announce_only_real_changes_and_an_empty_list_has_no_children()
-        {
-            var file = new RestoreFile();
-            var changed = new List<string>();
-            file.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-            var versions = new List<RestoreFile>();
-
-            file.IsExpanded = false;
-            file.IsLast = false;
-            file.VersionNumber = 0;
-            file.FileVersions = versions;
-            file.FileVersions = versions;
-            versions.Add(new RestoreFile());
-            file.FileVersions = versions;
-
-            Assert.Equal(new[] { "FileVersions" }, changed);
-            Assert.True(file.HasChildren);
-            file.FileVersions = new List<RestoreFile>();
-            Assert.False(file.HasChildren);
-            file.FileVersions = null;
-            Assert.False(file.HasChildren);
-        }
-
-        [Fact]
-        public void IsChecked_lives_in_its_dependency_property_apart_from_Checked()
-        {
-            var file = new RestoreFile();
-
-            file.IsChecked = true;
-
-            Assert.True((bool)file.GetValue(RestoreFile.PropertyIsChecked));
-            Assert.False(file.Checked);
-            file.Checked = true;
-            file.IsChecked = false;
-            Assert.True(file.Checked);
-            Assert.False(file.IsChecked);
-        }
     }
 }

@@ -149,6 +149,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
         public static DirInfo CreateRootDrive(string machineName, TreeViewModelMode mode)
         {
             DirInfo newData = new DirInfo(machineName, mode);
+            newData.SubDirectories = new List<DirInfo> { new DirInfo("TempDir", mode) };
             newData.DirType = (int)DirectoryType.DRIVE;
             newData.Path = newData.Name;
             newData.DisplayPath = newData.Name;
@@ -164,6 +165,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
         public static DirInfo CreateRootUser(TreeViewModelMode mode)
         {
             DirInfo newData = new DirInfo("Users", mode);
+            newData.SubDirectories = new List<DirInfo> { new DirInfo("TempDir", mode) };
             newData.DirType = (int)DirectoryType.USER_ROOT;
             newData.Path = FileUtil.UserFolderPath;
             // Derived from the fixed name "Users", not from Path.
@@ -210,7 +212,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
 
 		/// <summary>
 		/// Leaves SubDirectories unset, so it has no placeholder child and DirType stays 0. The
-		/// root factories and the placeholder child are built this way.
+		/// root factories (which then add the placeholder child) and the placeholder child are built this way.
 		/// </summary>
 		private DirInfo(string directoryName, TreeViewModelMode mode)
 		{

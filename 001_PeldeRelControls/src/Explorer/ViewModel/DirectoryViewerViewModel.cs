@@ -14,11 +14,6 @@ namespace PeldeRel.Controls.Explorer.ViewModel
             _explorerViewModel = explorerViewModel;
         }
 
-        public ExplorerWindowViewModel ExplorerViewModel
-        {
-            get { return _explorerViewModel; }
-        }
-
         /// <summary>
         /// The selected row of the folder listing; null when nothing is selected.
         /// </summary>

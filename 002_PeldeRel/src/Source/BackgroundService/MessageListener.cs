@@ -124,7 +124,7 @@ namespace PeldeRel.Source.BackgroundService
 
         private static void Notify(string name, string argument)
         {
-            var context = (AgentApplicationContext)AgentApplicationContext.Instance;
+            var context = AgentApplicationContext.Instance;
             switch (name)
             {
                 case "NewSharedSecret":
