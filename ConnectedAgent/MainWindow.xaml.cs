@@ -6,12 +6,15 @@ using Connected.Agent.Pages.Payment.Controls;
 using PeldeRel;
 using PeldeRel.Controls;
 using PeldeRel.Controls.CredentialControls.View;
+using PeldeRel.Controls.Dialogs;
+using PeldeRel.Controls.Setting;
 using PeldeRel.Controls.CredentialControls.ViewModel;
 using PeldeRel.Controls.Explorer.View;
 using PeldeRel.Controls.Explorer.ViewModel;
 using PeldeRel.Controls.HeaderBar;
 using PeldeRel.Controls.NotifyIcon;
 using PeldeRel.Controls.Progress;
+using PeldeRel.Controls.Progress.ViewModel;
 using PeldeRel.Controls.Setting.ViewModel;
 using PeldeRel.Source;
 using PeldeRel.Source.Model;
@@ -139,6 +142,7 @@ namespace ConnectedAgent
             {
                 _context.PutAgentInMigrationMode(credentials, _context.RecoverAccountNumber);
                 _context.RecoverStarted = true;
+                FollowMigration();
             }
             _context.IndicateInitialLoginCompleted();
 
@@ -396,6 +400,41 @@ namespace ConnectedAgent
         private void SecurityCodeClick(object sender, RoutedEventArgs e)
         {
             new SecurityCodeDetailWindow { Owner = this }.ShowDialog();
+        }
+
+        /// <summary>
+        /// Account recovery: the agent reports when the migration has ended.
+        /// </summary>
+        private void FollowMigration()
+        {
+            var migration = new MigrationProgressViewModel(1000);
+            migration.OnSuccess += () => ShowStatus("The account has been recovered.");
+            migration.OnError += ex => ShowStatus("The account could not be recovered: " + ex.Message);
+            migration.Init();
+            migration.StartProgressAsBackgroundWorker();
+        }
+
+        private void ChangeEmailClick(object sender, RoutedEventArgs e)
+        {
+            new ChangeEmailWindow { Owner = this }.ShowDialog();
+        }
+
+        /// <summary>
+        /// Made on demand: the control reads the cached credentials when it is made.
+        /// </summary>
+        private void SecurityQuestionsClick(object sender, RoutedEventArgs e)
+        {
+            new Window { Owner = this, Title = "Security questions", SizeToContent = SizeToContent.WidthAndHeight, Content = new SecurityQuestions() }.ShowDialog();
+        }
+
+        private void EulaClick(object sender, RoutedEventArgs e)
+        {
+            new EulaPopupWindow { Owner = this }.ShowDialog();
+        }
+
+        private void PrivacyClick(object sender, RoutedEventArgs e)
+        {
+            new PrivacyDialog { Owner = this }.ShowDialog();
         }
 
         #endregion
