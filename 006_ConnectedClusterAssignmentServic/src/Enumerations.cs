@@ -14,6 +14,23 @@ namespace Connected.ClusterAssignmentService.Datacontracts
 		FailedToSendNotification
 	}
 
+#if false
+	// HealthStatus and CMSUpdateStatisticsResult are built from CMSUpdateStatisticsInfo.cs, with the same numbers.
+	public enum HealthStatus
+	{
+		Unknown,
+		Up,
+		Down
+	}
+
+	public enum CMSUpdateStatisticsResult
+	{
+		Unknown,
+		Success,
+		Failed
+	}
+#endif
+
 	/// <summary>
 	/// Explicit values keep FreeTrial at 0, the default for an unset field.
 	/// </summary>

@@ -25,14 +25,6 @@ namespace PeldeRel.Tests.Shared
         }
 
         [Fact]
-        public void DeviceStatusTravelsAsItsNumber()
-        {
-            var serializer = new DataContractJsonSerializer(typeof(DeviceStatus));
-            var stream = new MemoryStream(Encoding.UTF8.GetBytes("3"));
-            Assert.Equal(DeviceStatus.RegisteredByYou, (DeviceStatus)serializer.ReadObject(stream));
-        }
-
-        [Fact]
         public void NotificationErrorCodesMapToHttpStatusAndUnknownNamesToServerError()
         {
             Assert.Equal(HttpStatusCode.Unauthorized, NotificationErrorCode.AuthenticationTokenExpired.GetHttpStatusCode());

@@ -596,12 +596,12 @@ namespace PeldeRel.Source.Service
             AgentConfiguration agentConfiguration = null;
 
             // A new object is built here: only SubscriptionPlanType is taken from prinfo, and the
-            // IP address and time zone come from this machine. A null prinfo requests the Free
+            // IP address and time zone come from this machine. A null prinfo requests the FreeTrial
             // plan.
             PreregistrationInfo preRegInfo = new PreregistrationInfo();
             preRegInfo.IPaddress = PreRegistrationHelper.GetLocalIP();
             preRegInfo.TimeZone = PreRegistrationHelper.GetTimeZone();
-            // When prinfo is null, the plan type defaults to Free.
+            // When prinfo is null, the plan type defaults to FreeTrial.
             preRegInfo.SubscriptionPlanType = prinfo == null ? PlanType.FreeTrial : prinfo.SubscriptionPlanType;
             using (MemoryStream memoryStreamObject = WebRequestHelper.ObjectSerializer(preRegInfo))
             {

@@ -40,8 +40,13 @@ namespace PeldeRel.Source.UserLogs.Adv {
                 bool isEmpty = reader.IsEmptyElement;
                 reader.Read();
                 
-                // Each child is read as a description; only the last one is kept.
+                // Each child is read as a description; only the last one is kept. Any other node
+                // is stepped over, since the description tag does not move past it.
                 while (!isEmpty && reader.Depth > depth) {
+                    if (reader.Name != "description" && reader.Name != "detail") {
+                        reader.Read();
+                        continue;
+                    }
                     LogEventDescriptionTag logEventDescriptionTag = new LogEventDescriptionTag(reader);
                     AgentApplicationContext applicationContext = (AgentApplicationContext)AgentApplicationContext.Instance;
                     this.Description = logEventDescriptionTag.GetLocalizedText(applicationContext.LogResourceFile);
