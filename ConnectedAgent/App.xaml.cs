@@ -66,6 +66,11 @@ namespace ConnectedAgent
 
             _context.StartServices();
             _servicesStarted = true;
+            if (_stopped)
+            {
+                // The agent could not be reached and the context has shut the program down.
+                return;
+            }
 
             // The view models of the main window talk to the agent, so it is made after the
             // services have started.

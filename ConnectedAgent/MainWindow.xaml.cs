@@ -11,6 +11,7 @@ using PeldeRel.Controls.Setting;
 using PeldeRel.Controls.CredentialControls.ViewModel;
 using PeldeRel.Controls.Explorer.View;
 using PeldeRel.Controls.Explorer.ViewModel;
+using PeldeRel.Controls.Navigation;
 using PeldeRel.Controls.HeaderBar;
 using PeldeRel.Controls.NotifyIcon;
 using PeldeRel.Controls.Progress;
@@ -61,6 +62,7 @@ namespace ConnectedAgent
             _backupExplorer = CreateExplorer(TreeViewModelMode.Backup);
             _backupExplorer.CurrentSelections = BackupSelections();
             backupExplorer.DataContext = _backupExplorer;
+            JoinNavigation(backupNavigation, _backupExplorer);
 
             quickTips.UIWindow = this;
             tabs.SelectionChanged += TabsSelectionChanged;
@@ -68,7 +70,7 @@ namespace ConnectedAgent
             _progress.OnProgressStart += mode =>
             {
                 ShowStatus(NotifyHelper.GetProgressText());
-                if (NotifyHelper.ShouldDisplayBalloon())
+                if (NotifyHelper.ShouldDisplayBalloon() && (mode != ProgressMode.Upload || _notifications.EnableUploadInProgressPopup))
                 {
                     ShowBalloon(NotifyHelper.GetProgressText(), IconType.Progress);
                 }
@@ -76,7 +78,10 @@ namespace ConnectedAgent
             _progress.OnProgressSuccess += mode =>
             {
                 ShowStatus(NotifyHelper.GetCompletedText(mode));
-                ShowBalloon(NotifyHelper.GetCompletedText(mode), IconType.Info);
+                if (mode != ProgressMode.Upload || _notifications.EnableUploadCompletePopup)
+                {
+                    ShowBalloon(NotifyHelper.GetCompletedText(mode), IconType.Info);
+                }
             };
             _progress.OnProgressFailure += (mode, errorCode) =>
                 ShowStatus(string.Format("{0} failed (error {1}).", mode == ProgressMode.Upload ? "Backup" : "Restore", errorCode));
@@ -286,6 +291,10 @@ namespace ConnectedAgent
         /// </summary>
         private void TabsSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (e.OriginalSource == tabs && accountTab.IsSelected && accountPanel.Children.Count == 1)
+            {
+                accountPanel.Children.Add(new ChangeAcctInfo());
+            }
             if (e.OriginalSource != tabs || !restoreTab.IsSelected || _restoreExplorer != null || _preparingRestore)
             {
                 return;
@@ -298,8 +307,8 @@ namespace ConnectedAgent
             }
             _preparingRestore = true;
             ShowScanning(true);
-            retrieve.OnPrepareRetrieveComplete += RetrieveCacheReady;
             retrieve.InitializeRetrieve();
+            retrieve.OnPrepareRetrieveComplete += RetrieveCacheReady;
             retrieve.ForcePrepareRetrieve();
         }
 
@@ -319,9 +328,24 @@ namespace ConnectedAgent
             _restoreExplorer = CreateExplorer(TreeViewModelMode.Restore);
             _restoreExplorer.CurrentSelections = RestoreSelections();
             restoreExplorer.DataContext = _restoreExplorer;
+            var restoreNavigation = new Navigation();
+            restoreNavigation.SetBinding(Breadcrumbs.PathProperty, "CurrentDirectory.Path");
+            restoreNavigation.SetBinding(Breadcrumbs.DisplayPathProperty, "CurrentDirectory.DisplayPath");
+            DockPanel.SetDock(restoreNavigation, Dock.Top);
+            restoreExplorer.Children.Insert(0, restoreNavigation);
+            JoinNavigation(restoreNavigation, _restoreExplorer);
             // FileSystemTree takes its view model when it is loaded, so it comes after the view model.
             restoreTreeHost.Child = new FileSystemTree();
             CommandManager.InvalidateRequerySuggested();
+        }
+
+        /// <summary>
+        /// Back, forward and a click on a crumb move the explorer.
+        /// </summary>
+        private static void JoinNavigation(Navigation navigation, ExplorerWindowViewModel explorer)
+        {
+            navigation.OnDirectoryChanged += explorer.Navigate;
+            navigation.OnBreadCrumbPathChanged += (displayPath, path) => explorer.NavigateAndAddToHistory(displayPath, path);
         }
 
         private void ShowScanning(bool show)

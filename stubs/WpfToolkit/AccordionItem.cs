@@ -29,11 +29,5 @@ namespace System.Windows.Controls
             base.OnExpanded();
             IsSelected = true;
         }
-
-        protected override void OnCollapsed()
-        {
-            base.OnCollapsed();
-            IsSelected = false;
-        }
     }
 }

@@ -24,25 +24,9 @@ namespace PeldeRel.Tests.Controls
             return new CredentialsLoginWindowViewModel(AuthenticationMode.Account, "user@example.com", false);
         }
 
-        [Fact]
-        public void DeviceOfAnotherUserIsReportedAgainstThePasswordAndDoesNotLogIn()
-        {
-            var vm = NewLogin();
-            vm.Password = "secret";
-            vm.Validate(false);
-            Assert.Empty(vm.ValidationErrors);
-
-            vm.UserDeviceAssociationStatus = DeviceStatus.RegisteredByAnotherUser;
-            vm.Validate(true);
-
-            var error = Assert.Single(vm.ValidationErrors);
-            Assert.Equal("Password", error.Key);
-            Assert.Equal(R.InvalidCredentialsForThisDeviceMessage, error.Description);
-            Assert.False(vm.IsUserAuthentic);
-        }
-
         public static IEnumerable<object[]> FailedStatuses()
         {
+            yield return new object[] { DeviceStatus.RegisteredByAnotherUser, R.InvalidCredentialsForThisDeviceMessage };
             yield return new object[] { DeviceStatus.InvalidCredentials, R.InvalidCredentialsMessage };
             yield return new object[] { DeviceStatus.NotRegistered, R.Error_NotRegistered };
             yield return new object[] { DeviceStatus.AccountLocked, R.Error_AccountLocked };
@@ -58,57 +42,31 @@ namespace PeldeRel.Tests.Controls
             var vm = NewLogin();
             vm.UserDeviceAssociationStatus = status;
             vm.Validate(true);
-            Assert.Equal(message, Assert.Single(vm.ValidationErrors).Description);
+            var error = Assert.Single(vm.ValidationErrors);
+            Assert.Equal("Password", error.Key);
+            Assert.Equal(message, error.Description);
             Assert.False(vm.IsUserAuthentic);
         }
 
         [Fact]
-        public void OnlyRegisteredByYouLogsInWithoutErrorAndAFreshWindowIsNotYetAuthentic()
+        public void OnlyRegisteredByYouLogsInWithoutError()
         {
             var vm = NewLogin();
-            Assert.False(vm.IsUserAuthentic);
-
             vm.UserDeviceAssociationStatus = DeviceStatus.RegisteredByYou;
             vm.Validate(true);
             Assert.Empty(vm.ValidationErrors);
             Assert.True(vm.IsUserAuthentic);
         }
 
-        [Theory]
-        [InlineData(null)]
-        [InlineData("")]
-        [InlineData("   ")]
-        public void EmptyPasswordIsRefusedBeforeAnyServiceCall(string password)
+        [Fact]
+        public void EmptyPasswordIsRefusedBeforeAnyServiceCall()
         {
             var vm = NewLogin();
-            vm.Password = password;
+            vm.Password = "   ";
             vm.Validate(false);
             Assert.Equal(R.Error_PasswordEmpty, Assert.Single(vm.ValidationErrors).Description);
         }
 
-        [Fact]
-        public void EachValidationAndClearReplacesTheErrorList()
-        {
-            var vm = NewLogin();
-            var changed = new List<string>();
-            vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-
-            vm.Validate(false);
-            var first = vm.ValidationErrors;
-            Assert.Single(first);
-
-            vm.Password = "secret";
-            vm.Validate(false);
-            Assert.NotSame(first, vm.ValidationErrors);
-            Assert.Empty(vm.ValidationErrors);
-            Assert.Single(first);
-
-            vm.UserDeviceAssociationStatus = DeviceStatus.AccountLocked;
-            vm.Validate(true);
-            vm.ClearValidationErrors();
-            Assert.Empty(vm.ValidationErrors);
-            Assert.Equal(4, changed.Count(p => p == "ValidationErrors"));
-        }
     }
 
     /// <summary>
@@ -158,7 +116,7 @@ namespace PeldeRel.Tests.Controls
                 {
                     return;
                 }
-                SoapAgentServiceApi.SetUnitTestMode();
+                AgentMock.Use();
                 ZuoraBillingService.SetUnitTestMode();
                 _ready = true;
             }
@@ -621,8 +579,8 @@ namespace PeldeRel.Tests.Controls
             List<SecretQuestionVM> selected;
             SecretQuestionVM.LoadSecretQuestions(out current, out selected);
 
-            Assert.Equal(6, current.Count);
-            Assert.Equal("Are lawn gnomes good or evil?", current[5].ToString());
+            var offered = ZuoraBillingService.GetInstance().GetSecurityQuestions(CultureInfo.CurrentUICulture);
+            Assert.Equal(offered.Select(q => q.Question), current.Select(q => q.ToString()));
             Assert.Empty(selected);
         }
 

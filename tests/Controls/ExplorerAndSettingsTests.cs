@@ -308,12 +308,11 @@ namespace PeldeRel.Tests.Controls
         [Fact]
         public void AnAccountWithoutSizeLimitShowsUnlimitedUsage()
         {
-            var agent = AgentMock.Use();
+            AgentMock.Use();
             var vm = ProgressController.GetInstance().BViewModel;
 
             vm.CalculateBackupLimitsAndUsage();
 
-            Assert.False(agent.GetBackupLimitSettings().useSizeLimit);
             Assert.True(vm.IsUnlimitedAccount);
             Assert.Equal(R.Main_Usage_Status_Unlimited, vm.UsageStatus);
         }

@@ -40,11 +40,6 @@ namespace PeldeRel.Controls.NotifyIcon
             ((UIElement)element).AddHandler(BalloonClosingEvent, handler);
         }
 
-        public static void RemoveBalloonClosingHandler(DependencyObject element, RoutedEventHandler handler)
-        {
-            ((UIElement)element).RemoveHandler(BalloonClosingEvent, handler);
-        }
-
         /// <summary>
         /// Shows the balloon, replacing one still open. With a timeout (milliseconds) the balloon
         /// closes by itself; without one it stays until CloseBalloon.

@@ -50,6 +50,11 @@ namespace PeldeRel.Controls.Setting
             ViewModel.TryUpdatePasswordAsync();
         }
 
+        private void ChangePasswordClick(object sender, RoutedEventArgs e)
+        {
+            UpdatePassword();
+        }
+
         void OldPassword_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter in the old-password box moves on to the next field.
