@@ -178,6 +178,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
         }
         #region Constructor >> TreeView Data
         public DirInfo(CNSUserInfo user, string parentPath, DirectoryType objType, TreeViewModelMode mode)
+            : this(mode)
         {
             this.DirMode = mode;
             this.DirType = (int)objType;
@@ -193,6 +194,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
 		}
 
         public DirInfo(CNSLibraryInfo library, string parentPath, TreeViewModelMode mode)
+            : this(mode)
         {
             this.DirMode = mode;
             this.DirType = (int)DirectoryType.LIBRARY;

@@ -55,6 +55,10 @@ namespace PeldeRel.Controls.Setting.ViewModel
             // Hour lists do not depend on the loaded settings, so only the days are rebuilt.
             Init();
             Days = GetInitializeDays();
+            foreach (var name in new[] { "IsDaily", "IsManual", "StartHour", "EndHour", "IsBackupAllowedInSlowConnection" })
+            {
+                OnPropertyChanged(name);
+            }
         }
 
         public void SaveBackupSchedule()
@@ -151,8 +155,9 @@ namespace PeldeRel.Controls.Setting.ViewModel
             }
             set
             {
-                _permissionSettings.allowManualBackupOverDialup = false;
-                _permissionSettings.allowAutomaticBackupOverDialup = false;
+                _permissionSettings.allowManualBackupOverDialup = value;
+                _permissionSettings.allowAutomaticBackupOverDialup = value;
+                OnPropertyChanged("IsBackupAllowedInSlowConnection");
             }
         }
 
