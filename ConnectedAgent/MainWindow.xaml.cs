@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using Connected.Agent.Pages.Payment.Controls;
 using PeldeRel;
@@ -46,6 +48,8 @@ namespace ConnectedAgent
         private readonly ExplorerWindowViewModel _backupExplorer;
         private ExplorerWindowViewModel _restoreExplorer;
         private bool _preparingRestore;
+        private string _sortColumn;
+        private ListSortDirection _sortDirection;
 
         public MainWindow(AgentApplicationContext context)
         {
@@ -84,7 +88,14 @@ namespace ConnectedAgent
                 }
             };
             _progress.OnProgressFailure += (mode, errorCode) =>
-                ShowStatus(string.Format("{0} failed (error {1}).", mode == ProgressMode.Upload ? "Backup" : "Restore", errorCode));
+            {
+                var text = string.Format("{0} failed (error {1}).", mode == ProgressMode.Upload ? "Backup" : "Restore", errorCode);
+                ShowStatus(text);
+                if (mode != ProgressMode.Upload || _notifications.EnableUploadFailedPopup)
+                {
+                    ShowBalloon(text, IconType.Info);
+                }
+            };
 
             _context.OnScheduledBackupStart += () => OnUiThread(() => _progress.StartProgress(ProgressMode.Upload));
             _context.OnBackupSuccess += () => OnUiThread(() => backupTree.RefreshCurrentDirectoryForBackup());
@@ -242,6 +253,11 @@ namespace ConnectedAgent
             }
         }
 
+        private void CancelRestoreClick(object sender, RoutedEventArgs e)
+        {
+            _context.CancelRestore();
+        }
+
         private static ExplorerWindowViewModel CreateExplorer(TreeViewModelMode mode)
         {
             return new ExplorerWindowViewModel(ExplorerServiceFactory.GetInstance().GetExplorerService(mode), mode);
@@ -393,6 +409,24 @@ namespace ConnectedAgent
             }
             CurrentExplorer.Navigate(item);
             CurrentExplorer.AddCurrentDirectoryToHistory();
+        }
+
+        /// <summary>
+        /// A click on a column header sorts the listing by that column; a second click on the same
+        /// column reverses the order.
+        /// </summary>
+        private void FolderListingHeaderClick(object sender, RoutedEventArgs e)
+        {
+            var header = e.OriginalSource as GridViewColumnHeader;
+            var binding = header == null || header.Column == null ? null : header.Column.DisplayMemberBinding as Binding;
+            if (binding == null || CurrentExplorer == null)
+            {
+                return;
+            }
+            _sortDirection = binding.Path.Path == _sortColumn && _sortDirection == ListSortDirection.Ascending
+                ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            _sortColumn = binding.Path.Path;
+            CurrentExplorer.Sort(_sortColumn, _sortDirection);
         }
 
         #endregion
