@@ -392,7 +392,7 @@ namespace PeldeRel.Source
         {
             lock (_lock)
             {
-                var library = _libraries.FirstOrDefault(l => string.Equals(l.Path, path, StringComparison.OrdinalIgnoreCase));
+                var library = FindLibrary(path);
                 if (library == null)
                 {
                     Log.Warn("Mock agent has no library " + path);
@@ -401,6 +401,20 @@ namespace PeldeRel.Source
                 SetRule(_backupRules, library.Folder.Path, selected);
                 return ToLibraryInfo(library, false, true);
             }
+        }
+
+        private Library FindLibrary(string path)
+        {
+            return _libraries.FirstOrDefault(l => string.Equals(l.Path, path, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// A library ticked in the restore explorer stands for its folder, as for backup.
+        /// </summary>
+        private string RestorePath(string path)
+        {
+            var library = FindLibrary(path);
+            return library == null ? path : library.Folder.Path;
         }
 
         public CNSUserInfo IncludeUserHomeFolder(string user)
@@ -445,12 +459,12 @@ namespace PeldeRel.Source
 
         public void IncludeRestoreFolder(String path, uint tdate)
         {
-            lock (_lock) SetRule(_restoreRules, path, true);
+            lock (_lock) SetRule(_restoreRules, RestorePath(path), true);
         }
 
         public void ExcludeRestoreFolder(String path)
         {
-            lock (_lock) SetRule(_restoreRules, path, false);
+            lock (_lock) SetRule(_restoreRules, RestorePath(path), false);
         }
 
         public void ClearRetrieveRules()
@@ -1474,7 +1488,8 @@ namespace PeldeRel.Source
                                      nTotalNumberOfFilesScanned = (uint)count,
                                      nTotalBytesToTransfer = transfer.TotalBytes,
                                      nTotalBytesTransferred = (ulong)(fraction * transfer.TotalBytes),
-                                     LogID = transfer.LogId
+                                     LogID = transfer.LogId,
+                                     errorCode = transfer.Done && transfer.PasswordRejected ? AuthVerifyFailed : AuthNoError
                                  };
                 if (!transfer.Done && filesDone < count)
                 {

@@ -77,13 +77,11 @@ namespace PeldeRel.Source.UserLogs.Adv {
 
             switch(typeId) {
                 case ARG_ETYPES.DATETIME_ETYPE:
-                    // The date is taken from the epoch as stored, but the time is converted to
-                    // local, so the two parts can differ near midnight.
-                    DateTime date = TdateConverter.FromTdate(long.Parse(argumentText));
+                    DateTime date = TdateConverter.FromTdate(long.Parse(argumentText)).ToLocalTime();
                     StringBuilder sb = new StringBuilder();
                     sb.Append(date.ToShortDateString());
                     sb.Append(" ");
-                    sb.Append(date.ToLocalTime().ToShortTimeString());
+                    sb.Append(date.ToShortTimeString());
                     result = sb.ToString();
                     break;
                 case ARG_ETYPES.STRING_ETYPE:
