@@ -203,6 +203,49 @@ namespace PeldeRel.Tests.Controls
             reloaded.SaveBackupSchedule();
             Assert.True(new ScheduleViewModel().IsPassive);
         }
+
+        [Fact]
+        public void SlowConnectionsAreAllowedOrRefusedAsTickedAndSaved()
+        {
+            foreach (var allowed in new[] { true, false })
+            {
+                var vm = new ScheduleViewModel();
+                var changed = new List<string>();
+                vm.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+                vm.IsBackupAllowedInSlowConnection = allowed;
+                Assert.Equal(new[] { "IsBackupAllowedInSlowConnection" }, changed);
+                vm.SaveBackupSchedule();
+
+                var permissions = AgentMock.Use().GetPermissionSettings();
+                Assert.Equal(allowed, permissions.allowManualBackupOverDialup);
+                Assert.Equal(allowed, permissions.allowAutomaticBackupOverDialup);
+                Assert.Equal(allowed, new ScheduleViewModel().IsBackupAllowedInSlowConnection);
+            }
+        }
+
+        [Fact]
+        public void UndoChangesShowsTheSavedScheduleAgain()
+        {
+            SaveDaily(day => true, 2, 5);
+            var vm = new ScheduleViewModel();
+            bool slow = vm.IsBackupAllowedInSlowConnection;
+            vm.IsManual = true;
+            vm.StartHour = 7;
+            vm.EndHour = 9;
+            vm.IsBackupAllowedInSlowConnection = !slow;
+            var changed = new List<string>();
+            vm.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            vm.Reset();
+
+            Assert.True(vm.IsDaily);
+            Assert.Equal(2, vm.StartHour);
+            Assert.Equal(5, vm.EndHour);
+            Assert.Equal(slow, vm.IsBackupAllowedInSlowConnection);
+            // Every property the schedule tab binds is raised, so the view drops the edits.
+            Assert.Subset(new HashSet<string>(changed), new HashSet<string> { "IsDaily", "IsManual", "Days", "StartHour", "EndHour",
+                "IsAggressive", "IsPassive", "IsBackupAllowedInSlowConnection" });
+        }
     }
 
     /// <summary>
@@ -300,6 +343,35 @@ namespace PeldeRel.Tests.Controls
             finally
             {
                 controller.OnProgressStart -= onStart;
+                controller.OnProgressSuccess -= onSuccess;
+                controller.OnProgressFailure -= onFailure;
+            }
+        }
+
+        [Fact]
+        public void ARestoreThatFailsEndsAsAFailureWithItsErrorCode()
+        {
+            var agent = AgentMock.Use();
+            var controller = ProgressController.GetInstance();
+            var done = new ManualResetEventSlim();
+            uint? errorCode = null;
+            OnProgressSuccessDelegate onSuccess = mode => done.Set();
+            OnProgressFailureDelegate onFailure = (mode, code) => { errorCode = code; done.Set(); };
+            controller.OnProgressSuccess += onSuccess;
+            controller.OnProgressFailure += onFailure;
+            try
+            {
+                // The mock restores only with the account's password.
+                agent.SetTechIdAndPassword("al", "not the password");
+                Assert.True(agent.Restore());
+                controller.StartProgress(ProgressMode.Restore);
+
+                Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
+                Assert.NotNull(errorCode);
+                Assert.NotEqual(0u, errorCode);
+            }
+            finally
+            {
                 controller.OnProgressSuccess -= onSuccess;
                 controller.OnProgressFailure -= onFailure;
             }

@@ -82,6 +82,24 @@ namespace PeldeRel.Tests.Core
             Assert.Equal(files.Count, explorer.GetChildFiles(Documents).Count);
         }
 
+        [Fact]
+        public void ALibraryTickedForRestoreTakesItsFolderAndReadsBackTicked()
+        {
+            SoapAgentServiceApi.SetUnitTestMode();
+            IAgentServiceApi api = SoapAgentServiceApi.GetInstance();
+            var explorer = ExplorerServiceFactory.GetInstance().GetExplorerService(TreeViewModelMode.Restore);
+            Func<CNSLibraryInfo> documents = () => explorer.GetUserLibraries(User, true, false).mLibraries
+                .Single(l => StringEncoder.DecodeString(l.msDisplayName) == "Documents");
+
+            // The restore explorer ticks a library as a folder (MainWindow.RestoreSelections).
+            api.IncludeRestoreFolder(StringEncoder.DecodeString(documents().msPath), 0);
+
+            Assert.Equal(FOLDERSELECTEDSTATE.FOLDERSELECTEDSTATE_SELECTED, documents().mnSelected);
+            Assert.Equal(FOLDERSELECTEDSTATE.FOLDERSELECTEDSTATE_SELECTED, StateOf(explorer, User, Documents));
+            // Budget, Letter and Taxes\Return.
+            Assert.Equal(3ul, api.GetRestoreFileSelectionSummary().nFilesSelected);
+        }
+
         private static DateTime TdateToDate(uint tdate)
         {
             return PeldeRel.Source.SOAP.Protocol.TdateConverter.FromTdate(tdate);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
+using PeldeRel.Source.SOAP.Protocol;
 using PeldeRel.Source.UserLogs;
 using PeldeRel.Source.UserLogs.Adv;
 using PeldeRel.Source.Utils;
@@ -91,6 +92,30 @@ namespace PeldeRel.Tests.Core
             finally
             {
                 File.Delete(bundle);
+            }
+        }
+
+        [Fact]
+        public void ADateArgumentGivesTheLocalDateAndTime()
+        {
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            // At 20:00 UTC it is already the next day in Tokyo.
+            Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                var utc = new DateTime(2023, 11, 14, 20, 0, 0, DateTimeKind.Utc);
+                XmlReader reader = XmlReader.Create(new StringReader("<arg type=\"1\">" + TdateConverter.ToTdate(utc) + "</arg>"));
+                reader.MoveToContent();
+                var local = utc.ToLocalTime();
+                Assert.Equal(15, local.Day);
+
+                Assert.Equal(local.ToShortDateString() + " " + local.ToShortTimeString(), new LogEventArg(reader).ParseArgText());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
             }
         }
     }
