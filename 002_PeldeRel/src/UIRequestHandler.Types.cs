@@ -21,6 +21,9 @@ public enum SOAPLOGINTYPE {
 [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://localhost/UIRequestHandler.wsdl")]
 public enum FOLDERSELECTEDSTATE {
     
+    /// <remarks/>
+    FOLDERSELECTEDSTATE_NOTSELECTED = 0,
+    
     // The explorer keeps the raw state as an int and writes 1 for a checked item.
     /// <remarks/>
     FOLDERSELECTEDSTATE_SELECTED = 1,
@@ -34,6 +37,9 @@ public enum FOLDERSELECTEDSTATE {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://localhost/UIRequestHandler.wsdl")]
 public enum FILESELECTEDSTATE {
+    
+    /// <remarks/>
+    FILESELECTEDSTATE_NOTSELECTED = 0,
     
     // The explorer keeps the raw state as an int and writes 1 for a checked item.
     /// <remarks/>

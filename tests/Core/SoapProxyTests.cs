@@ -13,8 +13,8 @@ namespace PeldeRel.Tests
         private const string Wsdl = "http://localhost/UIRequestHandler.wsdl";
 
         // Answers one SOAP request on 127.0.0.1 with the given rpc/encoded response body and
-        // hands back the request body it received.
-        private static async Task<string> ServeOnce(HttpListener listener, string responseBody, int status = 200, params string[] setCookies)
+        // hands back the request's headers and body.
+        internal static async Task<string> ServeOnce(HttpListener listener, string responseBody, int status = 200, params string[] setCookies)
         {
             HttpListenerContext context = await listener.GetContextAsync();
             string request;
@@ -42,7 +42,7 @@ namespace PeldeRel.Tests
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
-            return request;
+            return context.Request.Headers + request;
         }
 
         private static HttpListener StartListener(out string url)

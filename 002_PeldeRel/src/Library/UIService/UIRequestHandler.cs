@@ -470,7 +470,9 @@
         protected override WebRequest GetWebRequest(Uri uri) {
             WebRequest request = base.GetWebRequest(uri);
 
-            if (this.PreAuthenticate) {
+            // Until the agent has handed over the shared secret there is nothing to hash, so the
+            // first requests go out without the header.
+            if (this.PreAuthenticate && sharedSecret != null) {
                 request.Headers["Authorization"] = "Basic " + encodeCredentials();
             }
 
