@@ -64,11 +64,24 @@ namespace ConnectedAgent
             _context.OnStopWaiting += ContextStopWaiting;
             _context.OnShutdown += ContextShutdown;
 
-            _context.StartServices();
+            try
+            {
+                _context.StartServices();
+            }
+            catch (Exception ex)
+            {
+                // BackgroundNotifier.Start wraps every failure to reach the agent in an Exception.
+                Log.Error("The agent service could not be reached.", ex);
+                MessageBox.Show("The agent service could not be reached.", AgentApplicationContext.AgentProcessName,
+                    MessageBoxButton.OK, MessageBoxImage.Error);
+                Shutdown(1);
+                return;
+            }
             _servicesStarted = true;
             if (_stopped)
             {
-                // The agent could not be reached and the context has shut the program down.
+                // A call to the agent failed while the services started and the context has shut
+                // the program down.
                 return;
             }
 
@@ -80,8 +93,8 @@ namespace ConnectedAgent
 
         protected override void OnExit(ExitEventArgs e)
         {
-            // After the context stopped itself (agent unreachable) there is no one to say goodbye
-            // to, and asking for the agent again would wait for a new connection.
+            // After the context stopped itself (a call to the agent failed) there is no one to say
+            // goodbye to, and Goodbye would build a new connection and wait for the agent again.
             if (_servicesStarted && !_stopped)
             {
                 _context.OnShutdown -= ContextShutdown;

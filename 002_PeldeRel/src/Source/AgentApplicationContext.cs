@@ -430,8 +430,17 @@ namespace PeldeRel.Source
             }
         }
 
+        private bool _stopping;
+
         public override void Stop()
         {
+            // DestroyInstance still calls the agent; when that call fails, ShutdownApp calls Stop
+            // again, and that call must leave the stop under way to finish.
+            if (_stopping)
+            {
+                return;
+            }
+            _stopping = true;
             // Shutdown subscribers run before the SOAP API instance is destroyed, so they can
             // still use it.
             if (OnShutdown != null)
