@@ -142,7 +142,18 @@ namespace ConnectedAgent
                 Application.Current.Shutdown();
                 return;
             }
-            _context.CacheCredentials(credentials, keepLoggedIn);
+            try
+            {
+                _context.CacheCredentials(credentials, keepLoggedIn);
+            }
+            catch (ArgumentException ex)
+            {
+                // A blank ID or password is not cached (the /mock billing service accepts any ID):
+                // the login is asked for again.
+                Log.Warn("The login was not cached: " + ex.Message);
+                InitialLogin();
+                return;
+            }
             if (_context.StartRecoverNow && !_context.RecoverStarted)
             {
                 _context.PutAgentInMigrationMode(credentials, _context.RecoverAccountNumber);

@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.Serialization;
 using Connected.ClusterAssignmentService.Datacontracts;
 using PeldeRel.Controls.CredentialControls.ViewModel;
 using PeldeRel.Controls.Payment.ViewModel;
 using PeldeRel.Controls.Setting.ViewModel;
 using PeldeRel.Source;
+using PeldeRel.Source.Model;
 using PeldeRel.Source.Service;
 using Xunit;
 using R = PeldeRel.Resources.Resources;
@@ -67,6 +69,37 @@ namespace PeldeRel.Tests.Controls
             Assert.Equal(R.Error_PasswordEmpty, Assert.Single(vm.ValidationErrors).Description);
         }
 
+    }
+
+    /// <summary>
+    /// Keep me logged in: the choice the main window caches the first login with is the one the
+    /// context hands to its later re-caches (password or e-mail change, GetCredentials).
+    /// </summary>
+    public class KeepLoggedInTests
+    {
+        // Credentials' constructor reads the hardware id through WMI, which Mono lacks.
+        internal static Credentials Login(string password)
+        {
+            var credentials = (Credentials)FormatterServices.GetUninitializedObject(typeof(Credentials));
+            credentials.ID = "al@example.com";
+            credentials.Password = password;
+            return credentials;
+        }
+
+        [Fact]
+        public void TheChoiceOfTheFirstLoginIsKeptByTheContext()
+        {
+            var context = ApplicationContext.Instance;
+            try
+            {
+                context.CacheCredentials(Login("oldpass12"), true);
+                Assert.True(context.KeepLoggedIn);
+            }
+            finally
+            {
+                context.RemoveCredentials();
+            }
+        }
     }
 
     /// <summary>
@@ -179,6 +212,29 @@ namespace PeldeRel.Tests.Controls
             vm.NewPassword = "lettersonly";
             vm.VerifyPassword = "lettersonly";
             Assert.True(vm.IsInvalid);
+            Assert.Single(failures);
+        }
+
+        [Fact]
+        public void AnOldPasswordOtherThanTheLoggedInOneFailsTheChangeAndIsFlagged()
+        {
+            var failures = new List<string>();
+            var vm = NewForm(failures);
+            ApplicationContext.Instance.CacheCredentials(KeepLoggedInTests.Login("oldpass12"));
+            try
+            {
+                vm.OldPassword = "oldpass13";
+                vm.NewPassword = "newpass12";
+                vm.VerifyPassword = "newpass12";
+                vm.TryUpdatePasswordAsync();
+            }
+            finally
+            {
+                ApplicationContext.Instance.RemoveCredentials();
+            }
+            Assert.True(vm.IsIncorrect);
+            Assert.True(vm.ShowOldPasswordError);
+            Assert.False(vm.ShowNewPasswordError);
             Assert.Single(failures);
         }
 

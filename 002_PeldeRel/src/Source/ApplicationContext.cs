@@ -429,6 +429,8 @@ namespace PeldeRel.Source
             {
                 throw new ArgumentException(PeldeRel.Resources.Resources.NonNullWhiteNonSpaceException, credentials.ID);
             }
+            // Kept for the later re-caches, which pass KeepLoggedIn back in.
+            _keepLoggedIn = keepLoggedIn;
 
             // Removing first makes Add below always insert: MemoryCache.Add leaves an existing
             // entry in place and returns false. The removal also raises CredentialsRemovedEvent

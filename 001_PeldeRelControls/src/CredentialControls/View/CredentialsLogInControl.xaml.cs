@@ -81,6 +81,8 @@ namespace PeldeRel.Controls.CredentialControls.View
         {
             loginSpinner.Visibility = Visibility.Hidden;
             positiveActionButton.IsEnabled = true;
+            // Cancels the login as closing the login window (Owner) does.
+            Owner.Close();
         }
 
         /// <summary>
