@@ -39,6 +39,7 @@ namespace PeldeRel.Controls.Setting
             OldPassword.PasswordChanged += OldPassword_PasswordChanged;
             NewPassword.PasswordChanged += NewPassword_PasswordChanged;
             VerifyPassword.PasswordChanged += VerifyPassword_PasswordChanged;
+            ViewModel.PasswordChangedEvent += ViewModel_PasswordChangedEvent;
         }
 
         /// <summary>
@@ -52,7 +53,19 @@ namespace PeldeRel.Controls.Setting
 
         private void ChangePasswordClick(object sender, RoutedEventArgs e)
         {
+            PasswordChangedText.Visibility = Visibility.Collapsed;
             UpdatePassword();
+        }
+
+        /// <summary>
+        /// The view model has emptied its copies of the passwords; the boxes are not bound.
+        /// </summary>
+        void ViewModel_PasswordChangedEvent(object sender, EventArgs e)
+        {
+            OldPassword.Clear();
+            NewPassword.Clear();
+            VerifyPassword.Clear();
+            PasswordChangedText.Visibility = Visibility.Visible;
         }
 
         void OldPassword_KeyDown(object sender, KeyEventArgs e)
