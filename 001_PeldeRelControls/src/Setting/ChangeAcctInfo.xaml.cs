@@ -49,7 +49,14 @@ namespace PeldeRel.Controls.Setting
             {
                 vm.Page = AccountInfoVM.CurrentPage.CHANGE_EMAIL;
                 ContentPanel.Children.Clear();
-                ContentPanel.Children.Add(new EmailInfo());
+                // Submitted as ChangeEmailWindow's OK does: the button waits for the outcome, and
+                // a change done opens the section anew.
+                var emailInfo = new EmailInfo();
+                var submit = new Button { Content = "Change e-mail", HorizontalAlignment = HorizontalAlignment.Left };
+                submit.Click += (s, a) => { submit.IsEnabled = false; emailInfo.UpdateEmail(); };
+                emailInfo.vm.EmailChangeFailedEvent += (s, a) => submit.IsEnabled = true;
+                emailInfo.vm.EmailChangedEvent += (s, a) => ChangeEmailText_MouseDown(textblock, null);
+                ContentPanel.Children.Add(new StackPanel { Children = { emailInfo, submit } });
                 SetCurrentSelection(ChangeEmailText);
             }
         }

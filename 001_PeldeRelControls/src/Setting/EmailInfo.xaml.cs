@@ -23,6 +23,8 @@ namespace PeldeRel.Controls.Setting
             this.InitializeComponent();
 
             this.vm = new EmailInfoVM();
+            // The error text blocks bind to the view model, wherever the control is placed.
+            this.DataContext = this.vm;
             OldEmail.Text = this.vm.GetEmail();
 
             // Each keystroke copies the box text into the view model, so the view model always
