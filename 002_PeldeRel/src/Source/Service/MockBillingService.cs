@@ -15,6 +15,14 @@ namespace PeldeRel.Source.Service
     public class MockBillingService : IBillingServiceApi
     {
         /// <summary>
+        /// What this run did through the stand-in: a card saved, the plan subscribed to, and the
+        /// plan bought (null until a purchase succeeds, so the user starts unpaid).
+        /// </summary>
+        private bool _cardSaved;
+        private UserSubscription _subscription;
+        private UserSubscription _boughtPlan;
+
+        /// <summary>
         /// Builds the contact from the email passed in, so the caller sees its own address back
         /// with a fixed first and last name.
         /// </summary>
@@ -77,21 +85,21 @@ namespace PeldeRel.Source.Service
 
         /// <summary>
         /// The payment setters and changers below always report success, whatever they are given,
-        /// so payment screens go straight to their success path.
+        /// and remember that a card was saved.
         /// </summary>
         public bool SetPaymentInfo(PaymentInfo info)
         {
-            return true;
+            return _cardSaved = true;
         }
 
         public bool SetPaymentInfoEncryptedCreditCard(PaymentInfo info, string deviceId)
         {
-            return true;
+            return _cardSaved = true;
         }
 
         public bool ChangeBillingInfo(PaymentInfo info)
         {
-            return true;
+            return _cardSaved = true;
         }
 
         /// <summary>
@@ -105,7 +113,7 @@ namespace PeldeRel.Source.Service
 
         public bool ChangeBillingInfoEncryptedCreditCard(PaymentInfo info, string deviceId)
         {
-            return true;
+            return _cardSaved = true;
         }
 
         /// <summary>
@@ -135,11 +143,17 @@ namespace PeldeRel.Source.Service
         }
 
         /// <summary>
-        /// Purchase always succeeds with the same payment number, whatever account or device is
+        /// Purchase fails until a card has been saved through this stand-in; then it buys the plan
+        /// subscribed to and succeeds with the same payment number, whatever account or device is
         /// passed.
         /// </summary>
         public PurchaseStatus Purchase(string email, string password, string deviceId)
         {
+            if (!_cardSaved)
+            {
+                return new PurchaseStatus { Success = false };
+            }
+            _boughtPlan = _subscription ?? new UserSubscription();
             return new PurchaseStatus
             {
                 PaymentNumber = "12345-65432",
@@ -295,18 +309,24 @@ namespace PeldeRel.Source.Service
 
 
         /// <summary>
-        /// Name, price and ids are fixed regardless of account. The billing period and dates stay
+        /// No paid plan (null) until one was bought through this stand-in; then name and price
+        /// are fixed and the ids are those of the plan bought. The billing period and dates stay
         /// at their defaults.
         /// </summary>
         public SubscriptionPlan GetUserSubscriptionPlan(string email, string password, string deviceId)
         {
+           if (_boughtPlan == null)
+           {
+               return null;
+           }
            return new SubscriptionPlan()
                     {
                        ListPrice = 19.95m,
                        Name = "Value Plan",
-                       productRatePlanChargeId = "ChargeID",
-                       ProductRatePlanId = "RateId",
-                       SubscriptionPlanId = "PlanId"
+                       productRatePlanChargeId = _boughtPlan.ProductRatePlanChargeId,
+                       ProductRatePlanId = _boughtPlan.ProductRatePlanId,
+                       SubscriptionPlanId = _boughtPlan.SubscriptionPlanId,
+                       AutoRenew = _boughtPlan.AutoRenew
                     };
 
         }
@@ -318,6 +338,7 @@ namespace PeldeRel.Source.Service
 
         public bool SubscribeUserToPaidPlan(UserSubscription userSubscription)
         {
+            _subscription = userSubscription;
             return true;
         }
 
@@ -450,16 +471,20 @@ namespace PeldeRel.Source.Service
         }
 
         /// <summary>
-        /// Invoice and upgrade calls return null, so callers must cope with a missing result.
+        /// The invoice call returns null, so callers must cope with a missing result.
         /// </summary>
         public InvoiceInfo GetInvoiceData(SubscriptionPreview subscriptionPreview, string deviceId)
         {
             return null;
         }
 
+        /// <summary>
+        /// An upgrade is a purchase of the plan given.
+        /// </summary>
         public PurchaseStatus UpgradeToPaidPlan(UserSubscription userSubscription)
         {
-            return null;
+            _subscription = userSubscription;
+            return Purchase(userSubscription.Email, userSubscription.PasswordHash, userSubscription.DeviceId);
         }
 
         /// <summary>
