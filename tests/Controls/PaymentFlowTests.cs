@@ -1,3 +1,4 @@
+using Connected.Agent.Pages.Payment;
 using Connected.ClusterAssignmentService.Datacontracts;
 using PeldeRel.Source.Service;
 using Xunit;
@@ -32,6 +33,17 @@ namespace PeldeRel.Tests.Controls
             Assert.True(billing.SetPaymentInfoEncryptedCreditCard(new PaymentInfo(), Device));
             Assert.True(billing.Purchase(Email, Password, Device).Success);
             Assert.Equal("RateId0", billing.GetUserSubscriptionPlan(Email, Password, Device).ProductRatePlanId);
+        }
+
+        [Fact]
+        public void AutoRenewSaysSoWhenThereIsNoPlanAndSetsTheBoughtOne()
+        {
+            var billing = FreshMock();
+            Assert.Equal("You have no paid plan to renew.", AutoRenewVM.SetAutoRenew(Email, Password, Device, true));
+
+            billing.ChangeBillingInfoEncryptedCreditCard(new PaymentInfo(), Device);
+            billing.Purchase(Email, Password, Device);
+            Assert.Equal("Your plan will not renew automatically.", AutoRenewVM.SetAutoRenew(Email, Password, Device, false));
         }
     }
 }
