@@ -1,5 +1,8 @@
+using System;
+using System.Globalization;
 using Connected.Agent.Pages.Payment;
 using Connected.ClusterAssignmentService.Datacontracts;
+using PeldeRel.Controls.Payment.ViewModel;
 using PeldeRel.Source.Service;
 using Xunit;
 
@@ -19,6 +22,43 @@ namespace PeldeRel.Tests.Controls
         {
             ZuoraBillingService.SetUnitTestMode();
             return ZuoraBillingService.GetInstance();
+        }
+
+        private static CreditCardVM ValidCard()
+        {
+            return new CreditCardVM
+            {
+                CreditCardNumber = "4111-1111-1111-1111",
+                CreditCardExpirationMonth = "12",
+                CreditCardExpirationYear = (DateTime.Today.Year % 100 + 1).ToString("00", CultureInfo.InvariantCulture),
+                NameOnCreditCard = "Al Dente",
+            };
+        }
+
+        private static BillingInfoVM ValidAddress()
+        {
+            return new BillingInfoVM { BillingAddress1 = "1 Main St", City = "Springfield", State = "IL", Zip = "62701" };
+        }
+
+        [Fact]
+        public void ACardOrAddressTheirRulesRefuseIsNotSent()
+        {
+            var billing = FreshMock();
+            var expired = ValidCard();
+            expired.CreditCardExpirationYear = (DateTime.Today.Year % 100 - 1).ToString("00", CultureInfo.InvariantCulture);
+            Assert.False(expired.SaveCard(ValidAddress(), Email, Password, Device, true));
+            Assert.StartsWith("Check the card", expired.Outcome);
+
+            var card = ValidCard();
+            var address = ValidAddress();
+            address.Zip = "1234";
+            Assert.False(card.SaveCard(address, Email, Password, Device, true));
+            Assert.StartsWith("Check the billing address", card.Outcome);
+            Assert.False(billing.Purchase(Email, Password, Device).Success);
+
+            address.Zip = "62701";
+            Assert.True(card.SaveCard(address, Email, Password, Device, true));
+            Assert.Equal("The card has been saved.", card.Outcome);
         }
 
         [Fact]

@@ -40,6 +40,14 @@ namespace PeldeRel.Controls.Payment.ViewModel
             RetrieveBillingInfo(info);
         }
 
+        /// <summary>
+        /// Every required field at once; the second address line may stay empty.
+        /// </summary>
+        public bool IsValid
+        {
+            get { return BillingAddress1Valid && CityValid && StateValid && ZipValid && CountryValid; }
+        }
+
         public bool BillingAddress1Valid
         {
             get

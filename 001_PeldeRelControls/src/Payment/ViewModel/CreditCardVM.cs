@@ -3,6 +3,8 @@ using System.Windows;
 using PeldeRel.Controls.Explorer.ViewModel;
 using PeldeRel.Resources;
 using Connected.ClusterAssignmentService.Datacontracts;
+using PeldeRel.Source;
+using PeldeRel.Source.Service;
 using PeldeRel.Source.Utils;
 
 namespace PeldeRel.Controls.Payment.ViewModel
@@ -32,6 +34,8 @@ namespace PeldeRel.Controls.Payment.ViewModel
 
         //For partner location publish UI using, not for API.
         private string _localizedCardType;
+
+        private string outcome;
 
 
         public CreditCardVM()
@@ -115,6 +119,28 @@ namespace PeldeRel.Controls.Payment.ViewModel
                 }
 
                 return nameOnCardValid;
+            }
+        }
+
+        /// <summary>
+        /// Every rule of the card at once; the expiry date is read only once its month and year
+        /// are valid, as IsCreditCardExpirationValid requires.
+        /// </summary>
+        public bool IsValid
+        {
+            get { return CreditCardNumberValid && ExpirationDateMonthValid && ExpirationDateYearValid && IsCreditCardExpirationValid && NameOnCardValid; }
+        }
+
+        /// <summary>
+        /// What the last SaveCard came to, for the view to show.
+        /// </summary>
+        public string Outcome
+        {
+            get { return outcome; }
+            set
+            {
+                outcome = value;
+                OnPropertyChanged("Outcome");
             }
         }
 
@@ -404,6 +430,47 @@ namespace PeldeRel.Controls.Payment.ViewModel
             {
                 this.expirationDateYearValid = false;
             }
+        }
+
+        /// <summary>
+        /// Saves this card with its billing address for the account: ChangeBillingInfoEncryptedCreditCard
+        /// replaces the card on file, SetPaymentInfoEncryptedCreditCard gives the account its first.
+        /// A card or address that their rules refuse is not sent.
+        /// </summary>
+        public bool SaveCard(BillingInfoVM billingInfo, string email, string password, string deviceId, bool changeCardOnFile)
+        {
+            if (!IsValid)
+            {
+                Outcome = "Check the card number, the expiration date and the name on the card.";
+                return false;
+            }
+            if (!billingInfo.IsValid)
+            {
+                Outcome = "Check the billing address: street, city, state, a five-digit zip code and country.";
+                return false;
+            }
+            var info = new PaymentInfo
+            {
+                Email = email,
+                PasswordHash = PreRegistrationHelper.GetPasswordHash(password),
+                DeviceId = deviceId,
+                CreditCardNumber = CreditCardNumber.Replace("-", ""),
+                CreditCardExpirationMonth = ExpirationDateMonthInt,
+                CreditCardExpirationYear = ExpirationDateYearInt,
+                CreditCardSecurityCode = SecurityCode,
+                CreditCardHolderName = NameOnCreditCard,
+                CreditCardAddress1 = billingInfo.BillingAddress1,
+                CreditCardAddress2 = billingInfo.BillingAddress2,
+                CreditCardCity = billingInfo.City,
+                CreditCardState = billingInfo.State,
+                CreditCardPostalCode = billingInfo.Zip,
+                CreditCardCountry = billingInfo.Country
+            };
+            IBillingServiceApi billingService = ZuoraBillingService.GetInstance();
+            bool saved = changeCardOnFile ? billingService.ChangeBillingInfoEncryptedCreditCard(info, deviceId)
+                                          : billingService.SetPaymentInfoEncryptedCreditCard(info, deviceId);
+            Outcome = saved ? "The card has been saved." : "The card could not be saved.";
+            return saved;
         }
 
         public void Update(CreditCardVM creditCardVM)
