@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using Connected.Agent.Pages.Payment;
-using Connected.ClusterAssignmentService.Datacontracts;
 using PeldeRel.Controls.Payment.ViewModel;
 using PeldeRel.Source.Service;
 using Xunit;
@@ -9,8 +8,8 @@ using Xunit;
 namespace PeldeRel.Tests.Controls
 {
     /// <summary>
-    /// Payment in /mock: the billing stand-in starts unpaid and sells a plan only once a card has
-    /// been saved through it.
+    /// Change credit card, change plan and auto-renew in /mock: the billing stand-in starts unpaid
+    /// and sells a plan only once a card has been saved through it.
     /// </summary>
     public class PaymentFlowTests
     {
@@ -62,28 +61,26 @@ namespace PeldeRel.Tests.Controls
         }
 
         [Fact]
-        public void TheMockHasNoPaidPlanUntilAPurchaseAfterASavedCard()
+        public void APlanIsBoughtOnlyOnceACardIsSavedAndIsThenTheUsersPlan()
         {
             var billing = FreshMock();
-            Assert.Null(billing.GetUserSubscriptionPlan(Email, Password, Device));
-            Assert.True(billing.SubscribeUserToPaidPlan(new UserSubscription { ProductRatePlanId = "RateId0" }));
-            Assert.False(billing.Purchase(Email, Password, Device).Success);
-            Assert.Null(billing.GetUserSubscriptionPlan(Email, Password, Device));
+            var plans = new PaymentPlanVM(billing.GetSubscriptionPlans(null, CultureInfo.InvariantCulture, Device), false, false);
+            Assert.False(plans.Purchase(Email, Password, Device));
+            Assert.Equal("The plan could not be bought.", plans.Outcome);
+            Assert.Equal(1, plans.Step);
 
-            Assert.True(billing.SetPaymentInfoEncryptedCreditCard(new PaymentInfo(), Device));
-            Assert.True(billing.Purchase(Email, Password, Device).Success);
-            Assert.Equal("RateId0", billing.GetUserSubscriptionPlan(Email, Password, Device).ProductRatePlanId);
+            Assert.True(ValidCard().SaveCard(ValidAddress(), Email, Password, Device, plans.HasExistingSubscriptionInfo));
+            Assert.True(plans.Purchase(Email, Password, Device));
+            Assert.Equal("The plan has been bought. Payment number: 12345-65432", plans.Outcome);
+            Assert.Equal(3, plans.Step);
+            Assert.Equal("Your plan will renew automatically.", AutoRenewVM.SetAutoRenew(Email, Password, Device, true));
         }
 
         [Fact]
-        public void AutoRenewSaysSoWhenThereIsNoPlanAndSetsTheBoughtOne()
+        public void AutoRenewWithNoPaidPlanOnlySaysSo()
         {
-            var billing = FreshMock();
+            FreshMock();
             Assert.Equal("You have no paid plan to renew.", AutoRenewVM.SetAutoRenew(Email, Password, Device, true));
-
-            billing.ChangeBillingInfoEncryptedCreditCard(new PaymentInfo(), Device);
-            billing.Purchase(Email, Password, Device);
-            Assert.Equal("Your plan will not renew automatically.", AutoRenewVM.SetAutoRenew(Email, Password, Device, false));
         }
     }
 }

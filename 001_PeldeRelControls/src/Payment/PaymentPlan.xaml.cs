@@ -26,5 +26,26 @@ namespace PeldeRel.Controls.Payment
         private void Page_Loaded(object sender, RoutedEventArgs e)
         {
         }
+
+        /// <summary>
+        /// The plan picked leads to the card step.
+        /// </summary>
+        private void NextButton_Click(object sender, RoutedEventArgs e)
+        {
+            PaymentPlanVM plans = DataContext as PaymentPlanVM;
+            if (plans != null && plans.SelectedPlan != null)
+            {
+                plans.Step = 2;
+                NavigationService.Navigate(new Setting.CreditCardInfo(plans));
+            }
+        }
+
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (NavigationService.CanGoBack)
+            {
+                NavigationService.GoBack();
+            }
+        }
     }
 }

@@ -2,6 +2,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using PeldeRel.Controls.Setting.ViewModel;
+using PeldeRel.Controls.Payment;
+using PeldeRel.Controls.Payment.ViewModel;
+using PeldeRel.Source;
+using PeldeRel.Source.Model;
+using PeldeRel.Source.Service;
+using PeldeRel.Source.Utils;
+using Connected.ClusterAssignmentService.Datacontracts;
 
 
 namespace PeldeRel.Controls.Setting
@@ -80,15 +87,27 @@ namespace PeldeRel.Controls.Setting
             }
         }
 
+        /// <summary>
+        /// The user's current plan, if any, is the one selected and makes the purchase an upgrade.
+        /// The step indicator above the Frame follows the flow's steps.
+        /// </summary>
         private void InitAcctPlan()
         {
             vm.Page = AccountInfoVM.CurrentPage.CHANGE_PLAN;
             ContentPanel.Children.Clear();
-            var changeAcctPlan = new Frame();
+            Credentials credentials = ApplicationContext.Instance.GetCredentials(true, null, null, true);
+            SubscriptionPlan existingPlan = credentials == null ? null
+                : ZuoraBillingService.GetInstance().GetUserSubscriptionPlan(credentials.ID, credentials.Password, HardwareIdentifier.ReadLocal().Id);
+            PaymentPlanVM plans = PaymentPlanVM.FetchAvailablePlans(existingPlan, false, false);
+            plans.HasExistingSubscriptionInfo = existingPlan != null;
+            var steps = new PaymentHeaderControl { StepNumber = plans.Step };
+            plans.PropertyChanged += (sender, e) => steps.StepNumber = plans.Step;
+            var changeAcctPlan = new Frame { NavigationUIVisibility = System.Windows.Navigation.NavigationUIVisibility.Hidden };
             // PaymentPlan is hosted through Frame navigation rather than added to the panel
             // directly.
-            changeAcctPlan.Navigate(new Controls.Payment.PaymentPlan { DataContext = Controls.Payment.ViewModel.PaymentPlanVM.FetchAvailablePlans(null, false, false) }); // Navigate to PaymentPlan.xaml
-            ContentPanel.Children.Add(changeAcctPlan);
+            changeAcctPlan.Navigate(new Controls.Payment.PaymentPlan { DataContext = plans }); // Navigate to PaymentPlan.xaml
+            DockPanel.SetDock(steps, Dock.Top);
+            ContentPanel.Children.Add(new DockPanel { Children = { steps, changeAcctPlan } });
             SetCurrentSelection(ChangeAcctPlanText);
         }
 

@@ -38,6 +38,8 @@ namespace PeldeRel.Controls.Payment.ViewModel
         private bool _hasExistingSubscriptionInfo;
         private bool _bHasExpiredSubscriptionInfo;
         private bool _bShowCancelButton;
+        private int _step = 1;
+        private string _outcome;
 
         /// <summary>
         /// Returns the first plan flagged IsSelected, or null when none is. Callers such as
@@ -140,6 +142,72 @@ namespace PeldeRel.Controls.Payment.ViewModel
             {
                 return _bHasExpiredSubscriptionInfo;
             }
+        }
+
+        /// <summary>
+        /// The step of the change-plan flow that the step indicator shows: 1 the plan, 2 the card,
+        /// 3 the plan bought.
+        /// </summary>
+        public int Step
+        {
+            get { return _step; }
+            set
+            {
+                _step = value;
+                OnPropertyChanged("Step");
+            }
+        }
+
+        /// <summary>
+        /// What the last Purchase came to: the payment number, or the failure.
+        /// </summary>
+        public string Outcome
+        {
+            get { return _outcome; }
+            set
+            {
+                _outcome = value;
+                OnPropertyChanged("Outcome");
+            }
+        }
+
+        /// <summary>
+        /// Buys the selected plan: an existing subscription is upgraded to it, otherwise the user
+        /// is subscribed to it and pays. Success moves the flow to its last step. The card must
+        /// have been saved first.
+        /// </summary>
+        public bool Purchase(string email, string password, string deviceId)
+        {
+            IBillingServiceApi billingService = ZuoraBillingService.GetInstance();
+            var subscription = new UserSubscription
+            {
+                Email = email,
+                PasswordHash = PreRegistrationHelper.GetPasswordHash(password),
+                DeviceId = deviceId,
+                AutoRenew = SelectedPlan.AutoRenew,
+                SubscriptionPlanId = SelectedPlan.SubscriptionPlanId,
+                ProductRatePlanId = SelectedPlan.ProductRatePlanId,
+                ProductRatePlanChargeId = SelectedPlan.ProductRatePlanChargeId
+            };
+            PurchaseStatus status = null;
+            if (HasExistingSubscriptionInfo)
+            {
+                status = billingService.UpgradeToPaidPlan(subscription);
+            }
+            else if (billingService.SubscribeUserToPaidPlan(subscription))
+            {
+                status = billingService.Purchase(email, password, deviceId);
+            }
+
+            bool bought = status != null && status.Success;
+            Outcome = bought ? "The plan has been bought. Payment number: " + status.PaymentNumber : "The plan could not be bought.";
+            if (bought)
+            {
+                // From now on the user has a subscription: another plan bought is an upgrade.
+                HasExistingSubscriptionInfo = true;
+                Step = 3;
+            }
+            return bought;
         }
 
         /// <summary>
