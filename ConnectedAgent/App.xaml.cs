@@ -72,16 +72,16 @@ namespace ConnectedAgent
             {
                 // BackgroundNotifier.Start wraps every failure to reach the agent in an Exception.
                 Log.Error("The agent service could not be reached.", ex);
-                MessageBox.Show("The agent service could not be reached.", AgentApplicationContext.AgentProcessName,
-                    MessageBoxButton.OK, MessageBoxImage.Error);
-                Shutdown(1);
-                return;
+                _stopped = true;
             }
             _servicesStarted = true;
             if (_stopped)
             {
-                // A call to the agent failed while the services started and the context has shut
-                // the program down.
+                // The agent could not be reached, or a call to it failed while the services started
+                // and the context has stopped.
+                MessageBox.Show("The agent service could not be reached.", AgentApplicationContext.AgentProcessName,
+                    MessageBoxButton.OK, MessageBoxImage.Error);
+                Shutdown(1);
                 return;
             }
 
@@ -172,7 +172,11 @@ namespace ConnectedAgent
         {
             Log.Warn("The application context is stopping; closing the user interface.");
             _stopped = true;
-            Dispatcher.BeginInvoke(new Action(Shutdown));
+            // While the services start, OnStartup ends the program itself, with its message and code.
+            if (_servicesStarted)
+            {
+                Dispatcher.BeginInvoke(new Action(Shutdown));
+            }
         }
 
         #endregion
