@@ -179,15 +179,16 @@ namespace PeldeRel.Controls.Payment.ViewModel
         public bool Purchase(string email, string password, string deviceId)
         {
             IBillingServiceApi billingService = ZuoraBillingService.GetInstance();
+            PaymentPlan plan = SelectedPlan;
             var subscription = new UserSubscription
             {
                 Email = email,
                 PasswordHash = PreRegistrationHelper.GetPasswordHash(password),
                 DeviceId = deviceId,
-                AutoRenew = SelectedPlan.AutoRenew,
-                SubscriptionPlanId = SelectedPlan.SubscriptionPlanId,
-                ProductRatePlanId = SelectedPlan.ProductRatePlanId,
-                ProductRatePlanChargeId = SelectedPlan.ProductRatePlanChargeId
+                AutoRenew = plan.AutoRenew,
+                SubscriptionPlanId = plan.SubscriptionPlanId,
+                ProductRatePlanId = plan.ProductRatePlanId,
+                ProductRatePlanChargeId = plan.ProductRatePlanChargeId
             };
             PurchaseStatus status = null;
             if (HasExistingSubscriptionInfo)
