@@ -27,11 +27,11 @@ namespace PeldeRel.Controls.Converters
         {
             var dec = (decimal)value;
             // Only the fractional part is kept and truncated, not rounded: 12.345 gives 34, 12.05
-            // gives "5" with no leading zero, and -1.25 gives -25.
+            // gives "05" with a leading zero, and -1.25 gives -25.
             var cents = (int) ((dec - Math.Truncate(dec))*100);
             if (cents != 0)
             {
-                var centsText = string.Format("{0}", cents);
+                var centsText = string.Format("{0:00}", cents);
                 return centsText;
             }
             // A whole number shows nothing rather than "0".
