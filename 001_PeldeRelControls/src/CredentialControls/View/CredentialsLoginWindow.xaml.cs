@@ -233,8 +233,8 @@ namespace PeldeRel.Controls.CredentialControls.View
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             // Any close other than a successful login is cancelled and closes the owner instead.
-            // This relies on Owner being set when the window is closed.
-            if (!UserLoggedInAction)
+            // Without an owner the close goes ahead.
+            if (!UserLoggedInAction && Owner != null)
             {
                 e.Cancel = true;
                 Owner.Close();
