@@ -91,7 +91,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
         }
 
         /// <summary>
-        /// First finds the parent user by substring, then the library inside that user by name.
+        /// First finds the parent user by path prefix, then the library inside that user by name.
         /// </summary>
         private static DirInfo GetLibraryByPath(IExplorerService explorerService, string libraryPath, bool includeFile, bool includeSelection)
         {
@@ -99,7 +99,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
 
             //Find the parent user of the library
             DirInfo library = (from c in libraries
-                               where libraryPath.Contains(c.Path)
+                               where libraryPath.StartsWith(c.Path + FileUtil.PathSeparator)
                                select c).FirstOrDefault();
             if (library == null)
             {
@@ -126,9 +126,8 @@ namespace PeldeRel.Controls.Explorer.ViewModel
             //if the directory separator char is in the end remove it char
             if (parent.EndsWith(FileUtil.PathSeparator))
             {
-                // string.Remove returns a new string and the result is not assigned, so parent is
-                // passed on unchanged.
-                parent.Remove(parent.Length - 1);
+                // string.Remove returns a new string, so the result is assigned back to parent.
+                parent = parent.Remove(parent.Length - 1);
             }
             
             //Find the parent folder
