@@ -261,9 +261,11 @@ namespace PeldeRel.Controls.Explorer.ViewModel
                     // Example: a row with two older versions gets number 3, and its versions get 2
                     // and 1, the one numbered 1 being marked IsLast.
                     dirInfo.VersionNumber = versionCounter + 1;
+                    dirInfo.IsLast = false;
                     foreach (var DirInfo in dirInfo.FileVersions)
                     {
                         DirInfo.VersionNumber = versionCounter;
+                        DirInfo.IsLast = false;
                         versionCounter--;
 
                         if (versionCounter == 0)
