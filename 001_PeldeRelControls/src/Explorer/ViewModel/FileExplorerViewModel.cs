@@ -192,9 +192,8 @@ namespace PeldeRel.Controls.Explorer.ViewModel
 
         private bool IsChildOrCurrentTreeItem( DirInfo possibleChild )
         {
-            // This compares the DirInfo object itself with a path string, so whether it is ever
-            // true depends on how DirInfo.Equals is written.
-            var isCurrent = CurrentTreeItem.Equals( possibleChild.Path );
+            // This compares the current item's path with the given folder's path.
+            var isCurrent = CurrentTreeItem.Path.Equals( possibleChild.Path );
             return isCurrent || possibleChild.ParentPath.Equals( CurrentTreeItem.Path );
         }
 
