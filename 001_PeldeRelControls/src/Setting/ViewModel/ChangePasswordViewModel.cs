@@ -245,9 +245,9 @@ namespace PeldeRel.Controls.Setting.ViewModel
 
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Throws if UpdatePassword threw, because e.Result is then unavailable and the cast
-            // fails.
-            var result = (bool)e.Result;
+            // If UpdatePassword threw, e.Result is unavailable, so the change is treated as
+            // failed.
+            var result = e.Error == null && (bool)e.Result;
             if (result)
             {
                 // Error flags are cleared before the fields are emptied, so the setters'
