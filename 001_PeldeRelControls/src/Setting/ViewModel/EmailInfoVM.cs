@@ -231,7 +231,7 @@ namespace PeldeRel.Controls.Setting.ViewModel
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var result = (ChangeEmailResult)e.Result;
+            var result = e.Error == null ? (ChangeEmailResult)e.Result : null;
 
             // A null result covers a null profile, where no call is made, and a billing call that
             // returned nothing. Both show the generic failure.
@@ -324,9 +324,9 @@ namespace PeldeRel.Controls.Setting.ViewModel
         public string GetEmail()
         {
             // This assignment also re-runs the readiness check through the OldEmail setter.
-            this.OldEmail = profile.Email;
+            this.OldEmail = profile?.Email;
 
-            return profile.Email;
+            return profile?.Email;
         }
     }
 }
