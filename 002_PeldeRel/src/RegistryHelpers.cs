@@ -53,9 +53,20 @@ namespace PeldeRel
         /// </summary>
         public static void SetAgentRegistryValue(string name, Object value)
         {
-            using (var agentKey = GetAgentKey(writable: true))
+            using (var agentKey = GetAgentKey(writable: true) ?? CreateAgentKey())
             {
                 agentKey.SetValue(name, value.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Creates the agent key in the 64-bit view. The caller owns the returned key.
+        /// </summary>
+        private static RegistryKey CreateAgentKey()
+        {
+            using (var baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+            {
+                return baseKey.CreateSubKey(RegKeyName);
             }
         }
 
@@ -75,7 +86,8 @@ namespace PeldeRel
         /// </summary>
         public static void SetGlobalSettingAgentRegistryValue(string name, Object value)
         {
-            using (var agentKey = GetAgentKey(writable: true, subKey: "GlobalSettings"))
+            using (var parentKey = GetAgentKey(writable: true) ?? CreateAgentKey())
+            using (var agentKey = parentKey.CreateSubKey("GlobalSettings"))
             {
                 agentKey.SetValue(name, value.ToString());
             }
