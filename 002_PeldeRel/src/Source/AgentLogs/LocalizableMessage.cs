@@ -120,12 +120,11 @@ namespace PeldeRel.Source.AgentLogs
         }
 
         /// <summary>
-        /// Uses FirstChild, which is the XML declaration instead of the root element if the
-        /// document has one.
+        /// Uses the root element of the document, skipping any XML declaration.
         /// </summary>
         public static LocalizableMessage FromXml(XmlDocument msgDoc)
         {
-            return FromXmlWithArgs(msgDoc.FirstChild);
+            return FromXmlWithArgs(msgDoc.DocumentElement);
         }
 
         public string GetLocalizedText(string id)
