@@ -63,6 +63,21 @@ namespace PeldeRel.Tests.Core
         }
 
         [Fact]
+        public void AnEmptySummaryArgLeavesTheNextLineItemToBeRead()
+        {
+            const string xml =
+                "<logDetail><summary>" +
+                "<lineItem id=\"label.files\"><value id=\"value.count\"><arg/></value></lineItem>" +
+                "<lineItem id=\"label.bytes\"><value id=\"value.size\"><arg><![CDATA[2048]]></arg></value></lineItem>" +
+                "</summary></logDetail>";
+
+            LogEventDetails details = UserLogsFactory.DeserializeAdvLogs(xml);
+
+            Assert.Equal(new[] { "" }, details.Summary.LineItems["label.files"].Args);
+            Assert.Equal(new[] { "2048" }, details.Summary.LineItems["label.bytes"].Args);
+        }
+
+        [Fact]
         public void DescriptionTakesItsTextFromTheBundleAndFormatsEachArgument()
         {
             string bundle = Path.GetTempFileName();
@@ -94,6 +109,7 @@ namespace PeldeRel.Tests.Core
                 File.Delete(bundle);
             }
         }
+
 
         [Fact]
         public void ADateArgumentGivesTheLocalDateAndTime()

@@ -63,15 +63,25 @@ namespace PeldeRel.Source.UserLogs.Adv
                     {
                     if (reader.Name == ARG_TAG)
                       {
-                      // Steps into the arg's content, so reader.Value holds the text or CDATA
-                      // rather than the tag's empty value.
-                      reader.Read();
-                      if (log.IsDebugEnabled)
+                      if (reader.IsEmptyElement)
                         {
-                        log.Debug("Read CDATA value: " + reader.Value);
+                        lineItem.Args.Add("");
                         }
-                      lineItem.Args.Add(reader.Value);
-                      reader.Read();
+                      else
+                        {
+                        // Steps into the arg's content, so reader.Value holds the text or CDATA
+                        // rather than the tag's empty value.
+                        reader.Read();
+                        if (log.IsDebugEnabled)
+                          {
+                          log.Debug("Read CDATA value: " + reader.Value);
+                          }
+                        lineItem.Args.Add(reader.Value);
+                        if (reader.NodeType != XmlNodeType.EndElement)
+                          {
+                          reader.Read();
+                          }
+                        }
                       }
                     }
                   reader.Read();
