@@ -110,6 +110,18 @@ namespace PeldeRel.Tests.Core
             }
         }
 
+        [Fact]
+        public void EmptyAndIdlessDescriptionsLeaveTheReaderOnTheNextSibling()
+        {
+            const string xml = "<warning><description id=\"a\" /><description><arg>x</arg></description><next /></warning>";
+            XmlReader reader = XmlReader.Create(new StringReader(xml));
+            reader.ReadToFollowing("description");
+
+            new LogEventDescriptionTag(reader);
+            Assert.Equal("description", reader.Name);
+            new LogEventDescriptionTag(reader);
+            Assert.Equal("next", reader.Name);
+        }
 
         [Fact]
         public void ADateArgumentGivesTheLocalDateAndTime()

@@ -32,8 +32,7 @@ namespace PeldeRel.Source.UserLogs.Adv
             if (reader.Name == DESCRIPTION_TAG || reader.Name == DETAIL_TAG)
             {
                 descriptionId = reader.GetAttribute(ID_ATTR);
-                // With no id attribute, the child arguments are not read, and the reader may be
-                // left inside the element.
+                // With no id attribute, the child arguments are skipped without being read.
                 reader.Read();      // Go to next tag after this one...
                 if (!string.IsNullOrEmpty(descriptionId))
                 {
@@ -44,8 +43,16 @@ namespace PeldeRel.Source.UserLogs.Adv
                         args.Add(arg);
                     }
                 }
+                else
+                {
+                    while (reader.Depth > parentNodeDepth)
+                    {
+                        reader.Skip();
+                    }
+                }
                 // Steps past the closing tag so the caller's reader sits on the next sibling.
-                if (reader.Name == DESCRIPTION_TAG || reader.Name == DETAIL_TAG)
+                if (reader.NodeType == XmlNodeType.EndElement &&
+                    (reader.Name == DESCRIPTION_TAG || reader.Name == DETAIL_TAG))
                 {
                     reader.Read();      // Go to next tag after this one...
                 }
