@@ -12,6 +12,7 @@ namespace PeldeRel.Tests.Core
         {
             Assert.True(EmailValidator.IsValid("first.last-1@mail.example.com"));
             Assert.True(EmailValidator.IsValid("user@[127.0.0.1]"));
+            Assert.True(EmailValidator.IsValid("user@example.museum"));
             Assert.False(EmailValidator.IsValid("user@example"));
             Assert.False(EmailValidator.IsValid("user name@example.com"));
             Assert.False(EmailValidator.IsValid("   "));

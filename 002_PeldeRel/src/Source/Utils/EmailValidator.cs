@@ -18,7 +18,7 @@ namespace PeldeRel.Source.Utils
 
             string strRegex = @"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}" +
                               @"\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))" +
-                              @"([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
+                              @"([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$";
             var re = new Regex(strRegex);
             return (re.IsMatch(inputEmail));
         }
