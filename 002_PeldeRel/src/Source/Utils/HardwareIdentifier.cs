@@ -64,7 +64,7 @@ namespace PeldeRel.Source.Utils
             {
                 // Each returned row overwrites id, so when several product rows exist the last one
                 // wins.
-                id = _ServiceObj["IdentifyingNumber"].ToString();
+                id = Convert.ToString(_ServiceObj["IdentifyingNumber"]);
                 log.Debug("Read hardware ID from OS: [" + id + "]");
             }
 
