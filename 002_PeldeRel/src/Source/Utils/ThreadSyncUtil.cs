@@ -9,9 +9,9 @@ namespace PeldeRel.Source.Utils {
         public static void DoEvents() {
             // Forcibly process WM_PAINT.
             DispatcherFrame frame = new DispatcherFrame();
-            // Normal priority runs after pending render and input work, so the nested frame exits
+            // Background priority runs after pending render and input work, so the nested frame exits
             // only once those are drained.
-            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Normal, new DispatcherOperationCallback(ExitFrame), frame);
+            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new DispatcherOperationCallback(ExitFrame), frame);
             // Runs a nested message loop until ExitFrame clears Continue.
             Dispatcher.PushFrame(frame);
         }
@@ -26,9 +26,11 @@ namespace PeldeRel.Source.Utils {
             // window responsive.
             if (Application.Current != null && Application.Current.Dispatcher.Thread.ManagedThreadId == Thread.CurrentThread.ManagedThreadId) {
                 // WaitAll with more than one handle throws on an STA thread, which the WPF UI
-                // thread normally is.
-                while (!WaitHandle.WaitAll(waitHandles, millisecondsPollingTimeout)) {
-                    DoEvents();
+                // thread normally is, so each handle is waited on in turn.
+                foreach (WaitHandle handle in waitHandles) {
+                    while (!handle.WaitOne(millisecondsPollingTimeout)) {
+                        DoEvents();
+                    }
                 }
             }
             else {
