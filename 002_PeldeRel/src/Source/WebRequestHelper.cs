@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Runtime.Serialization.Json;
@@ -30,6 +31,11 @@ namespace PeldeRel.Source {
         /// The logger.
         /// </summary>
         private static readonly ILog Log = LogManager.GetLogger(typeof(WebRequestHelper));
+
+        /// <summary>
+        /// The client of the attempt still awaiting a reply, per async request.
+        /// </summary>
+        private static readonly Dictionary<object, WebClient> ActiveProxies = new Dictionary<object, WebClient>();
 
         /// <summary>
         /// Delegate for async waits
@@ -219,6 +225,9 @@ namespace PeldeRel.Source {
                     try {
                         // increment attempts made for first request
                         asyncRequest.AttemptNumber++;
+                        lock (ActiveProxies) {
+                            ActiveProxies[asyncRequest] = proxy;
+                        }
 
                         // execute async POST
                         proxy.UploadDataAsync(new System.Uri(asyncRequest.Url), "POST", asyncRequest.Payload, asyncRequest);
@@ -240,6 +249,9 @@ namespace PeldeRel.Source {
                         reloading = ShouldRetryRequest(webException, asyncRequest.AttemptNumber, asyncRequest.SafeToRetryAfterTimeout);
                     }
                     catch (System.Exception ex) {
+                        lock (ActiveProxies) {
+                            ActiveProxies.Remove(asyncRequest);
+                        }
                         Log.Error("WebRequest has failed for the url" + asyncRequest.Url, ex);
                     }
                 }
@@ -264,6 +276,11 @@ namespace PeldeRel.Source {
             // timeout path runs even though the upload may finish later.
             bool waitResult = asyncRequest.CompletionLatch.WaitOne(asyncRequest.Timeout);
             if (!waitResult) {
+                lock (ActiveProxies) {
+                    if (!ActiveProxies.Remove(asyncRequest)) {
+                        return;
+                    }
+                }
                 // if no reponse in timeout period, attempt timeout processing
                 PostRequestTimeoutHandler<T>(asyncRequest);
             }
@@ -289,6 +306,15 @@ namespace PeldeRel.Source {
                 // the caller is never notified.
                 Log.Error(string.Format("Async result was null for {0}", typeof(T)), args.Error);
                 return;
+            }
+
+            lock (ActiveProxies) {
+                WebClient activeProxy;
+                if (!ActiveProxies.TryGetValue(asyncRequest, out activeProxy) || !ReferenceEquals(activeProxy, sender)) {
+                    Log.Info(string.Format("Ignoring reply for type({0}) that arrived after its wait ended", typeof(T)));
+                    return;
+                }
+                ActiveProxies.Remove(asyncRequest);
             }
 
             // signal completion
@@ -370,8 +396,8 @@ namespace PeldeRel.Source {
                 //User has requested retry... Sleep then reload.
                 Thread.Sleep(SleepMSec);
                 try {
-                    // A new waiter starts on a fresh thread; the latch may already be set by a
-                    // late reply to the earlier attempt.
+                    // A new waiter starts on a fresh thread; a late reply to the earlier attempt is
+                    // ignored.
                     CreatePostWebRequestAsync(asyncRequest, asyncRequest.AuthRequired);
                 }catch (System.Exception ex){
                     Log.Error(string.Format("Failed to re-invoke async request for type({0})", typeof(T)), ex);
