@@ -38,11 +38,11 @@ using PeldeRel;
                 {
                     this.CookieContainer = new CookieContainer();
                 }
-                // Each match takes a name up to the first '=', a value up to the next ';', then
+                // Each match skips leading whitespace, takes a name up to the first '=', a value up to the next ';' or ',', then
                 // skips attributes to the following ','. So "sid=abc; path=/, lang=en; path=/"
                 // yields sid=abc and lang=en. An attribute containing a comma, such as an expires
                 // date, ends the skip early, and its remainder is read as the next match.
-                string pattern = @"(?<name>[^=]+)=(?<val>[^;]+)[^,]+,?";
+                string pattern = @"\s*(?<name>[^=]+)=(?<val>[^;,]+)[^,]*,?";
                 MatchCollection mc = Regex.Matches(setCookie, pattern);
                 foreach (Match m in mc)
                 {

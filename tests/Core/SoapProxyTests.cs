@@ -92,15 +92,18 @@ namespace PeldeRel.Tests
             }
         }
 
-        [Fact]
-        public void GetWebResponse_KeepsAgentCookiesForLocalhost()
+        [Theory]
+        [InlineData("sid=abc; path=/", "lang=en; path=/")]
+        [InlineData("sid=abc", "lang=en")]
+        [InlineData("sid=abc; path=/, lang=en; path=/")]
+        public void GetWebResponse_KeepsAgentCookiesForLocalhost(params string[] setCookies)
         {
             string url;
             using (HttpListener listener = StartListener(out url))
             {
                 Task<string> served = ServeOnce(listener,
                     "<tns:IsRegisteredResponse><param-1 xsi:type=\"xsd:boolean\">true</param-1></tns:IsRegisteredResponse>",
-                    200, "sid=abc; path=/", "lang=en; path=/");
+                    200, setCookies);
 
                 using (var proxy = new UIRequestHandler { Url = url })
                 {
