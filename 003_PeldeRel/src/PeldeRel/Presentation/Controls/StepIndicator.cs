@@ -196,16 +196,17 @@ namespace PeldeRel.Presentation.Controls
 
         /// <summary>
         /// Maps Step to the colour and image of every part of the control. Values 1 to 3 mark the
-        /// current step and 4 marks the finish marker. Any other value leaves the per-step
+        /// current step and 4, or NumSteps+1, marks the finish marker. Any other value leaves the per-step
         /// properties at their previous values.
         /// </summary>
         protected void CalculateLayout()
         {
             int numSteps = (int)GetValue(NumStepsProperty);
+            int step = Step == numSteps + 1 ? 4 : Step;
 
             // The step 1 label always uses the past colour, whichever step is current.
             SetValue(Step1FontColorProperty, textPastColor);
-            switch (Step)
+            switch (step)
             {
                 case 1:
                     SetValue(Step2FontColorProperty, textFutureColor);
@@ -228,7 +229,7 @@ namespace PeldeRel.Presentation.Controls
                     break;
             }
 
-            switch (Step)
+            switch (step)
             {
                 case 1:
                     SetValue(step1CircleImageProperty, circleImageCurrent);
@@ -268,7 +269,7 @@ namespace PeldeRel.Presentation.Controls
             SetValue(Step1CircleFontColorProperty, textCircleFontNotSelectedColor);
             SetValue(Step2CircleFontColorProperty, textCircleFontNotSelectedColor);
             SetValue(Step3CircleFontColorProperty, textCircleFontNotSelectedColor);
-            switch (Step)
+            switch (step)
             {
                 case 1:
                     SetValue(Step1CircleFontColorProperty, textCircleFontSelectedColor);
@@ -289,7 +290,7 @@ namespace PeldeRel.Presentation.Controls
 
             // The line after step n shows progress only once Step is greater than n. At step 2,
             // only the first line is filled.
-            switch (Step)
+            switch (step)
             {
                 case 1:
                     SetValue(step1LineImageProperty, lineImageFuture);
@@ -325,7 +326,7 @@ namespace PeldeRel.Presentation.Controls
 
             // Ball images mark current and past steps, so ball 1 is filled even at step 1. At step
             // 3, balls 1 to 3 are filled and the done ball is not.
-            switch (Step)
+            switch (step)
             {
                 case 1:
                     SetValue(step1BallImageProperty, ballImagePast);
