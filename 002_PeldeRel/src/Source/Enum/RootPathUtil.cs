@@ -28,9 +28,9 @@ namespace PeldeRel.Source.Enum
             if (!originalRootType.Equals(RootPathType.Users))
                 return RootPathType.MyComputer;
 
-            // StartsWith compares with the current culture. If PUBLIC is unset, the value is null
-            // and this call throws.
-            return fullPath.StartsWith(UserPath) && !fullPath.StartsWith(PublicUserPath)
+            // StartsWith compares with the current culture. The separator on both sides keeps a
+            // user such as PublicAffairs from being taken for the Public folder.
+            return fullPath.StartsWith(UserPath) && !(fullPath + FileUtil.PathSeparator).StartsWith(PublicUserPath + FileUtil.PathSeparator)
                        ? RootPathType.Users
                        : RootPathType.MyComputer;
         }
