@@ -31,7 +31,7 @@ namespace PeldeRel.Source.AgentLogs
         xmlDoc.Load(xmlReader);
 
         // Each child of the root element is one log entry.
-        XmlNode node = xmlDoc.FirstChild;
+        XmlNode node = xmlDoc.DocumentElement;
 
         foreach (XmlNode childNode in node.ChildNodes)
         {
@@ -97,7 +97,7 @@ namespace PeldeRel.Source.AgentLogs
         xmlDoc.Load(xmlReader);
 
         // Only the first entry under the root is read.
-        XmlNode node = xmlDoc.FirstChild.FirstChild;
+        XmlNode node = xmlDoc.DocumentElement.FirstChild;
         FillRow(logEntry, node);
 
         if (!String.IsNullOrEmpty(logEntry.TrueName))
@@ -158,7 +158,7 @@ namespace PeldeRel.Source.AgentLogs
       {
         xmlDoc.Load(xmlReader);
 
-        XmlNode node = xmlDoc.FirstChild;
+        XmlNode node = xmlDoc.DocumentElement;
 
         row.Description = GetValue(node, "logEntryInfo/description");
         row.Summary = GetValue(node, "summary");
