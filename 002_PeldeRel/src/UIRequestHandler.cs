@@ -157,7 +157,7 @@ using PeldeRel;
 
             // The status stays Pending unless the call completed without error or cancellation and
             // the result does not report failure.
-            var techPresedence = Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.Pending;
+            var deviceStatus = Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.Pending;
 
             // Parse the results
             if ((e.Error == null) && (!e.Cancelled))
@@ -167,17 +167,17 @@ using PeldeRel;
                 {
                     // This sets the same value as the default. It keeps the failure mapping
                     // explicit beside the success branch.
-                    techPresedence = Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.Pending;
+                    deviceStatus = Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.Pending;
                 }
                 else
                 {
-                    techPresedence = Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.Active;
+                    deviceStatus = Connected.ClusterAssignmentService.Datacontracts.DeviceStatus.Active;
                 }
             }
 
             // The original e is passed on, so error and cancel flags reach the UI unchanged, while
             // the result becomes a DeviceStatus instead of the raw SOAP integer.
-            AgentSoapAsyncCompletedEventHandler(techPresedence, e, "ValidateTechIdAndPassword");
+            AgentSoapAsyncCompletedEventHandler(deviceStatus, e, "ValidateTechIdAndPassword");
             Log.Debug("ValidateTechIdAndPasswordEventHandler exiting");
         } // ValidateTechIdAndPasswordEventHandler(object sender, ValidateTechIdAndPasswordCompletedEventArgs e)
 
