@@ -124,9 +124,7 @@ namespace PeldeRel.Source.Profile
                 // is collected.
                 fs.Close();
 
-                DCSetupInfo cleSetupInfo =
-                    new DCSetupInfo(setupModel);
-                return cleSetupInfo;
+                return new DCSetupInfo(setupModel);
             }
             else
             {
@@ -161,9 +159,7 @@ namespace PeldeRel.Source.Profile
             // only parses and does not write any file.
             SetupMode setupModel =
                 (SetupMode) ser.Deserialize(reader);
-            DCSetupInfo cleSetupInfo =
-                new DCSetupInfo(setupModel);
-            return cleSetupInfo;
+            return new DCSetupInfo(setupModel);
         }
 
         /// <summary>
@@ -186,8 +182,7 @@ namespace PeldeRel.Source.Profile
             // and not from nsw.
             ser.Serialize(nsw, setupModel);
 
-            string xmlData = sw.ToString();
-            return xmlData;
+            return sw.ToString();
         }
 
         /// <summary>
