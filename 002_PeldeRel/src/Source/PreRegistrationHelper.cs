@@ -54,9 +54,8 @@ namespace PeldeRel.Source
       // UTF-16LE bytes are hashed, so the same password in UTF-8 gives a different hash.
       byte[] CryptBytes = Encoding.Unicode.GetBytes(password);
       CryptBytes = crypttransform.ComputeHash(CryptBytes);
-      string CryptedEn = Convert.ToBase64String(CryptBytes);
 
-      return CryptedEn;
+      return Convert.ToBase64String(CryptBytes);
     }
   }
 }
