@@ -44,12 +44,11 @@ namespace PeldeRel.Source.Utils
                 case DateTimeKind.Utc:
                     return TimeZoneInfo.ConvertTimeFromUtc(casTime, TimeZoneInfo.Local);
                 case DateTimeKind.Local:
-                    // PC-11232 : Home AD : TimeStamp : Restore History Tab - Server Times are incorrect for DST Zones
                     // Even if it is local, it is actually in PST (CAS) so it need special treatement
                     // Also CAS will return local time without proper DateTimeKind.
                     //http://stackoverflow.com/questions/2532729/daylight-saving-time-and-time-zone-best-practices
 
-                    var general = new DateTime(casTime.Year
+                    var unspecifiedTime = new DateTime(casTime.Year
                         , casTime.Month
                         , casTime.Day
                         , casTime.Hour
@@ -60,7 +59,7 @@ namespace PeldeRel.Source.Utils
                     // The value is rebuilt as Unspecified because TimeZoneInfo.ConvertTime throws
                     // when a Local-kind value has a source zone other than Local. The rebuild
                     // keeps whole milliseconds and drops finer ticks.
-                    return TimeZoneInfo.ConvertTime(general, PstZone, TimeZoneInfo.Local);
+                    return TimeZoneInfo.ConvertTime(unspecifiedTime, PstZone, TimeZoneInfo.Local);
                 case DateTimeKind.Unspecified:
                     // For example, 12:00 Pacific becomes 15:00 on a machine set to Eastern time.
                     return TimeZoneInfo.ConvertTime(casTime, PstZone, TimeZoneInfo.Local);
