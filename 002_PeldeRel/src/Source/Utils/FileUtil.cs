@@ -166,8 +166,7 @@ namespace PeldeRel.Source.Utils
                 //Workaround, can be as simple as chopping off everything after the last "\"
                 var lastIndex = path.LastIndexOf(PathSeparatorChar);
                 // Keeps everything before the last separator. "C:\a\b\c.txt" becomes "C:\a\b".
-                var newPath = path.Substring(0, lastIndex);
-                return newPath;
+                return path.Substring(0, lastIndex);
             }
         }
 
@@ -215,8 +214,7 @@ namespace PeldeRel.Source.Utils
             var driveDelimLocation = userPath.IndexOf(DriveSeperator);
             // Skips the colon and the separator after it. "C:\Users\name" becomes "Users\name". A
             // path with no colon, or one with a colon at index 0, is returned unchanged.
-            var userRootPath = driveDelimLocation > 0 ? userPath.Substring(driveDelimLocation + 2) : userPath;
-            return userRootPath;
+            return driveDelimLocation > 0 ? userPath.Substring(driveDelimLocation + 2) : userPath;
         }
 
         /// <summary>
@@ -245,8 +243,7 @@ namespace PeldeRel.Source.Utils
                 throw new ArgumentException("Invalid path for a libray contained folder.");
             }
             var folderName = parts[3];
-            var libName = folderName + LibrarySuffix;
-            return libName;
+            return folderName + LibrarySuffix;
         }
 
         /// <summary>
@@ -281,7 +278,7 @@ namespace PeldeRel.Source.Utils
         }
 
         /// <summary>
-        /// Splits a passed in path into two parts separated by the quagga (|)
+        /// Splits a passed in path into two parts separated by the pipe (|)
         /// </summary>
         /// <param name="path">Path that will be split.</param>
         /// <param name="filePath">OUT - The first part of the string.</param>
@@ -321,8 +318,7 @@ namespace PeldeRel.Source.Utils
                 var lastIndex = path.IndexOf(PathSeparatorChar);
                 // Keeps everything up to and including the first separator, so "C:\very\long\path"
                 // gives "C:\". With no separator the result is an empty string.
-                var pathRoot = path.Substring(0, lastIndex + 1);
-                return pathRoot;
+                return path.Substring(0, lastIndex + 1);
             }
         }
 
