@@ -26,15 +26,13 @@ namespace PeldeRel {
             // gets the folder icon.
             if(path != null && path.Contains("\\")) {
                 var diskImageUri = new Uri("pack://application:,,,/Resources/Icon_Disk_Dark.png");
-                var diskBitmap = new System.Windows.Media.Imaging.BitmapImage(diskImageUri);
 
-                return diskBitmap;
+                return new System.Windows.Media.Imaging.BitmapImage(diskImageUri);
             }
 
             var imageUri = new Uri("pack://application:,,,/Resources/Icon_FolderOpen_Dark.png");
-            var bitmap = new System.Windows.Media.Imaging.BitmapImage(imageUri);
 
-            return bitmap;
+            return new System.Windows.Media.Imaging.BitmapImage(imageUri);
         }
 
         /// <summary>

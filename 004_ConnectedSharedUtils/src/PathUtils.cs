@@ -19,8 +19,7 @@ namespace Connected.Shared.Utils
         {
             Uri uriFull = new Uri(fullUriString);
             // Keeps only scheme and host, dropping any port, path and query.
-            string uriBase = string.Format("{0}://{1}/", uriFull.Scheme, uriFull.Host);
-            return uriBase;
+            return string.Format("{0}://{1}/", uriFull.Scheme, uriFull.Host);
         }
     }
 }

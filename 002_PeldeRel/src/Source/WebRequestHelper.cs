@@ -568,8 +568,7 @@ namespace PeldeRel.Source {
         /// <returns>True is operation supports retry, false otherwise</returns>
         private static bool PromptForServerError() {
             // Same prompt as for network errors, but with the service-outage message.
-            bool retry = AgentApplicationContext.Instance.PromptUserForRetry(Resources.Resources.ConnectionError, Resources.Resources.Error_Retry_ServiceOutage);
-            return retry;
+            return AgentApplicationContext.Instance.PromptUserForRetry(Resources.Resources.ConnectionError, Resources.Resources.Error_Retry_ServiceOutage);
         }
     }
 }

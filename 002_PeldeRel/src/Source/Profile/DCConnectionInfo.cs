@@ -99,8 +99,7 @@ namespace PeldeRel.Source.Profile
 
       // The UTF-8 writer makes the XML declaration say utf-8, matching the bytes Save writes.
       serializer.Serialize(writer, item);
-      string result = writer.ToString();
-      return result;
+      return writer.ToString();
     }
 
     public static DCConnectionInfo CreateFromXml(string connectionInfoString)
@@ -109,8 +108,7 @@ namespace PeldeRel.Source.Profile
       StringReader stringReader = new StringReader(connectionInfoString);
       XmlReader xmlReader = XmlReader.Create(stringReader);
       ConnectionInfo.MappableItem item = (ConnectionInfo.MappableItem)serializer.Deserialize(xmlReader);
-      DCConnectionInfo info = new DCConnectionInfo(item);
-      return info;
+      return new DCConnectionInfo(item);
     }
 
     public void Save()
