@@ -425,40 +425,40 @@ namespace PeldeRel.Source.Service
         public void GetSecurityQuestionsAsync(CultureInfo cultureInfo, Dispatcher eventDispatcher, EventHandler<AsyncEventArgsGeneric<List<SecurityQuestion>>> getSecurityQuestionsAsyncHandler)
         {
 
-            var sqs = new List<SecurityQuestion>();
+            var questions = new List<SecurityQuestion>();
 
-            sqs.Add(new SecurityQuestion()
+            questions.Add(new SecurityQuestion()
             {
                 Id = "1",
                 Question = "MOCK: What is your favorite color?"
             });
-            sqs.Add(new SecurityQuestion()
+            questions.Add(new SecurityQuestion()
             {
                 Id = "2",
                 Question = "MOCK: Where did you grow up?"
             });
-            sqs.Add(new SecurityQuestion()
+            questions.Add(new SecurityQuestion()
             {
                 Id = "3",
                 Question = "MOCK: What was your first job?"
             });
-            sqs.Add(new SecurityQuestion()
+            questions.Add(new SecurityQuestion()
             {
                 Id = "4",
                 Question = "MOCK: Where did you propose?"
             });
-            sqs.Add(new SecurityQuestion()
+            questions.Add(new SecurityQuestion()
             {
                 Id = "5",
                 Question = "MOCK: Where was your first pets name?"
             });
-            sqs.Add(new SecurityQuestion()
+            questions.Add(new SecurityQuestion()
             {
                 Id = "6",
                 Question = "MOCK: What is your favorite ice cream?"
             });
             var eventArgs = new AsyncEventArgsGeneric<List<SecurityQuestion>>();
-            eventArgs.ResultData = sqs;
+            eventArgs.ResultData = questions;
             // The handler is invoked with a null sender and runs before this method returns.
             eventDispatcher.Invoke(getSecurityQuestionsAsyncHandler, System.Windows.Threading.DispatcherPriority.Normal, null, eventArgs);
         }
