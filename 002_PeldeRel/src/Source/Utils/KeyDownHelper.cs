@@ -18,11 +18,11 @@ namespace PeldeRel.Source.Utils
         /// </summary>
         public static void NextOnEnter(Object sender, KeyEventArgs e)
         {
-            UIElement oUIElement = e.OriginalSource as UIElement;
+            UIElement element = e.OriginalSource as UIElement;
             if (e.Key == Key.Return)
             {
                 e.Handled = true;
-                oUIElement.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+                element.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
             }
         }
 
