@@ -982,7 +982,7 @@ namespace PeldeRel.Source
                 return TdateConverter.FromTdate(0);
             }
             var now = DateTime.Now;
-            for (var day = 0; day <= 7; day++)
+            for (var day = 0; day <= ScheduleInfo.DaysInWeek; day++)
             {
                 var candidate = now.Date.AddDays(day).AddHours(schedule.windowBegin);
                 var dayIndex = (int)candidate.DayOfWeek;
