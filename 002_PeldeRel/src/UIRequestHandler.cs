@@ -189,7 +189,7 @@ using PeldeRel;
         }
 
 #if false
-        // These events repeat the ones declared in Library/UIService, and the backing fields their
+        // These events repeat the ones declared in UIRequestHandler.Events.cs, and the backing fields their
         // accessors name exist nowhere; left out of the build like the event-only pieces.
         public event KeepAliveCompletedEventHandler KeepAliveCompleted
         {
