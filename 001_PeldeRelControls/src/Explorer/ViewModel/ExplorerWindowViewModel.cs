@@ -262,15 +262,15 @@ namespace PeldeRel.Controls.Explorer.ViewModel
                     // and 1, the one numbered 1 being marked IsLast.
                     dirInfo.VersionNumber = versionCounter + 1;
                     dirInfo.IsLast = false;
-                    foreach (var DirInfo in dirInfo.FileVersions)
+                    foreach (var version in dirInfo.FileVersions)
                     {
-                        DirInfo.VersionNumber = versionCounter;
-                        DirInfo.IsLast = false;
+                        version.VersionNumber = versionCounter;
+                        version.IsLast = false;
                         versionCounter--;
 
                         if (versionCounter == 0)
                         {
-                            DirInfo.IsLast = true;
+                            version.IsLast = true;
                         }
                     }
                 }
