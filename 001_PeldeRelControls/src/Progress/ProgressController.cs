@@ -19,8 +19,8 @@ namespace PeldeRel.Controls.Progress
         /// </summary>
         private static readonly object ThreadLock = new object();
         private static ProgressController _instance;
-        private static RetrieveProgressViewModel _rViewModel;
-        private static BackupProgressViewModel _bViewModel;
+        private static RetrieveProgressViewModel _retrieveViewModel;
+        private static BackupProgressViewModel _backupViewModel;
         private static bool _isUploadInProgress;
         private static bool _isRestoreInProgress;
 
@@ -41,13 +41,13 @@ namespace PeldeRel.Controls.Progress
         /// </summary>
         private ProgressController()
         {
-            _bViewModel = new BackupProgressViewModel(new ProgressModel());
-            _rViewModel = new RetrieveProgressViewModel(new ProgressModel());
-            _bViewModel.OnSuccess += OnBackupComplete;
-            _bViewModel.OnError += OnBackupFailed;
+            _backupViewModel = new BackupProgressViewModel(new ProgressModel());
+            _retrieveViewModel = new RetrieveProgressViewModel(new ProgressModel());
+            _backupViewModel.OnSuccess += OnBackupComplete;
+            _backupViewModel.OnError += OnBackupFailed;
 
-            _rViewModel.OnSuccess += OnRetrieveComplete;
-            _rViewModel.OnError += OnRetrieveFailed;
+            _retrieveViewModel.OnSuccess += OnRetrieveComplete;
+            _retrieveViewModel.OnError += OnRetrieveFailed;
 
             _isUploadInProgress = false;
             _isRestoreInProgress = false;
@@ -70,32 +70,32 @@ namespace PeldeRel.Controls.Progress
 
         public RetrieveProgressViewModel RViewModel
         {
-            get { return _rViewModel; }
+            get { return _retrieveViewModel; }
         }
 
         public BackupProgressViewModel BViewModel
         {
-            get { return _bViewModel; }
+            get { return _backupViewModel; }
         }
 
         public double BackupLimitGB
         {
-            get { return _bViewModel.BackupLimitGB; }
+            get { return _backupViewModel.BackupLimitGB; }
         }
 
         public double AvailableGB
         {
-            get { return _bViewModel.AvailableGB; }
+            get { return _backupViewModel.AvailableGB; }
         }
 
         public bool IsUnlimitedAccount
         {
-            get { return _bViewModel.IsUnlimitedAccount; }
+            get { return _backupViewModel.IsUnlimitedAccount; }
         }
 
         public string UsageStatus
         {
-            get { return _bViewModel.UsageStatus; }
+            get { return _backupViewModel.UsageStatus; }
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace PeldeRel.Controls.Progress
         /// </summary>
         public bool IsInProgress()
         {
-            return _bViewModel.ProgressModel.IsTransferInProgress();
+            return _backupViewModel.ProgressModel.IsTransferInProgress();
         }
 
         public void StartProgress(ProgressMode mode)
@@ -117,11 +117,11 @@ namespace PeldeRel.Controls.Progress
                     switch (mode)
                     {
                         case ProgressMode.Upload:
-                            progressViewModel = _bViewModel;
+                            progressViewModel = _backupViewModel;
                             _isUploadInProgress = true;
                             break;
                         case ProgressMode.Restore:
-                            progressViewModel = _rViewModel;
+                            progressViewModel = _retrieveViewModel;
                             _isRestoreInProgress = true;
                             break;
                         default:
@@ -155,11 +155,11 @@ namespace PeldeRel.Controls.Progress
             // that rule is broken.
             if (_isUploadInProgress)
             {
-                return _bViewModel.CurrentPercent;
+                return _backupViewModel.CurrentPercent;
             }
             if (_isRestoreInProgress)
             {
-                return _rViewModel.CurrentPercent;
+                return _retrieveViewModel.CurrentPercent;
             }
 
             return 0;
@@ -169,11 +169,11 @@ namespace PeldeRel.Controls.Progress
         {
             if (_isUploadInProgress)
             {
-                return _bViewModel.ProgressLabel;
+                return _backupViewModel.ProgressLabel;
             }
             if (_isRestoreInProgress)
             {
-                return _rViewModel.ProgressLabel;
+                return _retrieveViewModel.ProgressLabel;
             }
 
             return string.Empty;
@@ -183,11 +183,11 @@ namespace PeldeRel.Controls.Progress
         {
             if (_isUploadInProgress)
             {
-                return _bViewModel.StatusMessage;
+                return _backupViewModel.StatusMessage;
             }
             if (_isRestoreInProgress)
             {
-                return _rViewModel.StatusMessage;
+                return _retrieveViewModel.StatusMessage;
             }
 
             return string.Empty;
@@ -202,7 +202,7 @@ namespace PeldeRel.Controls.Progress
                 // accepted only after this handler returns.
                 OnProgressSuccess(ProgressMode.Upload);
             }
-            _bViewModel.Clear();
+            _backupViewModel.Clear();
             _isUploadInProgress = false;
         }
 
@@ -212,7 +212,7 @@ namespace PeldeRel.Controls.Progress
             {
                 OnProgressSuccess(ProgressMode.Restore);
             }
-            _rViewModel.Clear();
+            _retrieveViewModel.Clear();
             _isRestoreInProgress = false;
         }
 
@@ -222,7 +222,7 @@ namespace PeldeRel.Controls.Progress
             {
                 OnProgressFailure(ProgressMode.Upload, errorCode);
             }
-            _bViewModel.Clear();
+            _backupViewModel.Clear();
             _isUploadInProgress = false;
         }
 
@@ -232,7 +232,7 @@ namespace PeldeRel.Controls.Progress
             {
                 OnProgressFailure(ProgressMode.Restore, errorCode);
             }
-            _rViewModel.Clear();
+            _retrieveViewModel.Clear();
             _isRestoreInProgress = false;
         }
     }
