@@ -62,9 +62,9 @@ namespace PeldeRel.Controls.Explorer.ViewModel
             }
         }
 
-        public FileExplorerViewModel(ExplorerWindowViewModel evm, TreeViewModelMode mode)
+        public FileExplorerViewModel(ExplorerWindowViewModel explorerViewModel, TreeViewModelMode mode)
         {
-            _explorerViewModel = evm;
+            _explorerViewModel = explorerViewModel;
             Mode = mode;
             SystemDirectorySource = CreateDirectorySource();
         }
