@@ -196,8 +196,8 @@ namespace PeldeRel.Controls.NotifyIcon
         {
             // Assumes the balloon is the direct child of a Popup. Any other parent makes the cast
             // throw.
-            Popup pp = (Popup)Parent;
-            pp.IsOpen = false;
+            Popup popup = (Popup)Parent;
+            popup.IsOpen = false;
         }
 
         #endregion EventHandling
@@ -218,12 +218,12 @@ namespace PeldeRel.Controls.NotifyIcon
 
             if (ImageType == IconType.Progress)
             {
-                AnimationPlayer ap = new AnimationPlayer();
-                ap.AnimationType = AnimationTypes.Spinner1;
+                AnimationPlayer spinner = new AnimationPlayer();
+                spinner.AnimationType = AnimationTypes.Spinner1;
                 // Replaces the static image with a running spinner for progress notifications.
                 GridImageContainer.Children.Clear();
-                GridImageContainer.Children.Add(ap);
-                ap.StartAnimation();
+                GridImageContainer.Children.Add(spinner);
+                spinner.StartAnimation();
             }
         }
     }
