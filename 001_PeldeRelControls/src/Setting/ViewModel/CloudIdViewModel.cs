@@ -55,9 +55,9 @@ namespace PeldeRel.Controls.Setting.ViewModel
             // Captured on the constructing thread so the worker can marshal the result back to it.
             _uiDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
 
-            BackgroundWorker bg = new BackgroundWorker();
-            bg.DoWork += new DoWorkEventHandler(worker_DoWork);
-            bg.RunWorkerAsync();
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerAsync();
         }
 
 
