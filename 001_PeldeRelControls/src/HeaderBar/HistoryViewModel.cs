@@ -34,7 +34,7 @@ namespace PeldeRel.Controls.HeaderBar
         {
             // The handlers attached below stay attached to the application context singleton for
             // as long as it lives.
-            _appContext = (AgentApplicationContext)(object)AgentApplicationContext.Instance;
+            _appContext = AgentApplicationContext.Instance;
             _soapServiceApi = SoapAgentServiceApi.GetInstance();
 
             // Both values are loaded once at construction so the header has text before any backup
