@@ -250,7 +250,7 @@ namespace PeldeRel.Controls.Setting.ViewModel
 
         private List<Day> GetInitializeDays()
         {
-            var days = new List<Day>(7);
+            var days = new List<Day>(ScheduleInfo.DaysInWeek);
 
             int idx = 0;
 
