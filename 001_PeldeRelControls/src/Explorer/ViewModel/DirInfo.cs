@@ -164,7 +164,7 @@ namespace PeldeRel.Controls.Explorer.ViewModel
 
         public static DirInfo CreateRootUser(TreeViewModelMode mode)
         {
-            DirInfo newData = new DirInfo("Users", mode);
+            DirInfo newData = new DirInfo(RootPathUtil.UsersRootName, mode);
             newData.SubDirectories = new List<DirInfo> { new DirInfo("TempDir", mode) };
             newData.DirType = (int)DirectoryType.USER_ROOT;
             newData.Path = FileUtil.UserFolderPath;
