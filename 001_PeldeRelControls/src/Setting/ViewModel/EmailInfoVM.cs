@@ -155,8 +155,7 @@ namespace PeldeRel.Controls.Setting.ViewModel
         {
             if (ShowNewEmailError)
             {
-                var isValidAndMatched = ValidateNewEmails();
-                IsReadyToChange = isValidAndMatched;
+                IsReadyToChange = ValidateNewEmails();
                 return;                
             }
 
