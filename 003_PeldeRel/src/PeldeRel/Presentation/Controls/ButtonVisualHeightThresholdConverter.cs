@@ -14,8 +14,7 @@ namespace PeldeRel.Presentation.Controls
 			var height = (double)value;
 
 			// For example, a height of 29.5 gives true and 30.0 gives false.
-			var converted = height < _buttonVisualHeightThreshold;
-			return converted;
+			return height < _buttonVisualHeightThreshold;
 		}
 
 		public object ConvertBack(object value, System.Type targetType, object parameter,
