@@ -102,16 +102,12 @@ namespace PeldeRel.Presentation.Controls
 		void DraggingOrPressedNotifier_ValueChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
 			// Both watched properties are bool, so the cast holds for either notifier.
-			var IsPressed = (bool)(e.NewValue);
-
-			IsParentPressed = IsPressed;
+			IsParentPressed = (bool)e.NewValue;
 		}
 
 		void IsMouseOverNotifier_ValueChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
-			var IsOver = (bool)(e.NewValue);
-
-			IsParentHovered = IsOver;
+			IsParentHovered = (bool)e.NewValue;
 		}
 	}
 }
