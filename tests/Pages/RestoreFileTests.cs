@@ -4,7 +4,7 @@ using Xunit;
 
 namespace PeldeRel.Tests
 {
-    // The 9-argument constructor and WholePath go through 002's DateTimeFormatter and FileUtil,
+    // The 9-argument constructor and WholePath go through PeldeRel's DateTimeFormatter and FileUtil,
     // whose type initialisers need a Windows time-zone id and desktop folder: not tested here.
     public class RestoreFileTests
     {
