@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Threading;
 using System.Windows.Threading;
 
@@ -55,6 +56,12 @@ namespace PeldeRel
         /// Number of attempts made so far; it keeps counting across retries.
         /// </summary>
         public int AttemptNumber { get; set; }
+
+        /// <summary>
+        /// The client of the attempt still awaiting a reply; null once that reply arrived or its
+        /// wait ended. Guarded by a lock on this request.
+        /// </summary>
+        public WebClient AwaitedProxy { get; set; }
 
         /// <summary>
         /// Set once a response (or an error) has arrived. It stays set.

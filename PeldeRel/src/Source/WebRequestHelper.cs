@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Runtime.Serialization.Json;
@@ -31,11 +30,6 @@ namespace PeldeRel.Source {
         /// The logger.
         /// </summary>
         private static readonly ILog Log = LogManager.GetLogger(typeof(WebRequestHelper));
-
-        /// <summary>
-        /// The client of the attempt still awaiting a reply, per async request.
-        /// </summary>
-        private static readonly Dictionary<object, WebClient> ActiveProxies = new Dictionary<object, WebClient>();
 
         /// <summary>
         /// Delegate for async waits
@@ -225,8 +219,8 @@ namespace PeldeRel.Source {
                     try {
                         // increment attempts made for first request
                         asyncRequest.AttemptNumber++;
-                        lock (ActiveProxies) {
-                            ActiveProxies[asyncRequest] = proxy;
+                        lock (asyncRequest) {
+                            asyncRequest.AwaitedProxy = proxy;
                         }
 
                         // execute async POST
@@ -249,9 +243,6 @@ namespace PeldeRel.Source {
                         reloading = ShouldRetryRequest(webException, asyncRequest.AttemptNumber, asyncRequest.SafeToRetryAfterTimeout);
                     }
                     catch (System.Exception ex) {
-                        lock (ActiveProxies) {
-                            ActiveProxies.Remove(asyncRequest);
-                        }
                         Log.Error("WebRequest has failed for the url" + asyncRequest.Url, ex);
                     }
                 }
@@ -276,10 +267,11 @@ namespace PeldeRel.Source {
             // timeout path runs even though the upload may finish later.
             bool waitResult = asyncRequest.CompletionLatch.WaitOne(asyncRequest.Timeout);
             if (!waitResult) {
-                lock (ActiveProxies) {
-                    if (!ActiveProxies.Remove(asyncRequest)) {
+                lock (asyncRequest) {
+                    if (asyncRequest.AwaitedProxy == null) {
                         return;
                     }
+                    asyncRequest.AwaitedProxy = null;
                 }
                 // if no reponse in timeout period, attempt timeout processing
                 PostRequestTimeoutHandler<T>(asyncRequest);
@@ -308,13 +300,12 @@ namespace PeldeRel.Source {
                 return;
             }
 
-            lock (ActiveProxies) {
-                WebClient activeProxy;
-                if (!ActiveProxies.TryGetValue(asyncRequest, out activeProxy) || !ReferenceEquals(activeProxy, sender)) {
+            lock (asyncRequest) {
+                if (!ReferenceEquals(asyncRequest.AwaitedProxy, sender)) {
                     Log.Info(string.Format("Ignoring reply for type({0}) that arrived after its wait ended", typeof(T)));
                     return;
                 }
-                ActiveProxies.Remove(asyncRequest);
+                asyncRequest.AwaitedProxy = null;
             }
 
             // signal completion
