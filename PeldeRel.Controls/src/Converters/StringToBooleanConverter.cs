@@ -7,7 +7,7 @@ namespace PeldeRel.Controls.Converters
     public class StringToBooleanConverter : IValueConverter
     {
         /// <summary>
-        /// Matching is ordinal and case-sensitive, and a missing parameter throws.
+        /// Matching is ordinal and case-sensitive, a null value is false, and a missing parameter throws.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -16,7 +16,7 @@ namespace PeldeRel.Controls.Converters
                 throw new ArgumentException("Parameter can not be null.");
             }
             var actualValue = (string)value;
-            if (actualValue.Equals(parameter.ToString()))
+            if (actualValue != null && actualValue.Equals(parameter.ToString()))
             {
                 return true;
             }
@@ -25,9 +25,9 @@ namespace PeldeRel.Controls.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Hands back the parameter whatever the value, so the bound string becomes the
-            // parameter's value.
-            return parameter;
+            // Only the checked button hands back its parameter; an unchecked one leaves the bound
+            // string as it is.
+            return Equals(value, true) ? parameter : Binding.DoNothing;
         }
     }
 }
